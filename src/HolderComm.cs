@@ -417,7 +417,15 @@ namespace B100XTest
                                 commErrorFlag2 = true;
                                 if (++commErrorCnt >= COMM_RETRY_CNT || holder.IsIdle() ) commErrorFlag = true;
                             }
+                            else verifyParamReq = true;
                             sendParamReq = false;
+                        }
+                        else if (verifyParamReq && !inWatchdog)
+                        {
+                            // As in BLEDevice, the written block is read back and compared.
+                            verifyParamOK  = await execParamRead() && HolderParams.binaryToSetting(txParamBuff).verify(HolderParams.binaryToSetting(rxParamBuff));
+                            verifyParamNG  = !verifyParamOK;
+                            verifyParamReq = false;
                         }
                         else if (recvParamReq && !inWatchdog)
                         {

@@ -67,8 +67,7 @@ namespace B100XTest
             holderName = "";
             holderID = "";
             holderVersion = "";
-            // Use and maintenance dates start at the time of creation, so two fresh objects rarely
-            // match in verify.
+            // Use and maintenance dates start at the time of creation.
             sensUseDate = DateTime.Now;
             sensMaintDate = DateTime.Now;
             batteryComsumption = 0;
@@ -254,8 +253,8 @@ namespace B100XTest
         public bool verify(HolderParams aPrm)
         {
             // Doubles are compared exactly, so a value that went through the binary scaling
-            // compares equal only if it was already on the stored resolution; every non-null field
-            // including names and dates must match.
+            // compares equal only if it was already on the stored resolution. The use and
+            // maintenance dates are not in the probe block and are not compared.
             if (aPrm == null) return false;
             else if (this.changedDate != aPrm.changedDate) return false;
             else if (this.Aw != aPrm.Aw) return false;
@@ -270,8 +269,6 @@ namespace B100XTest
             else if (this.holderName != aPrm.holderName) return false;
             else if (this.holderID != aPrm.holderID) return false;
             else if (this.holderVersion != aPrm.holderVersion) return false;
-            else if (this.sensUseDate != aPrm.sensUseDate) return false;
-            else if (this.sensMaintDate != aPrm.sensMaintDate) return false;
             else if (this.batteryComsumption != aPrm.batteryComsumption) return false;
             else if (this.motorBaseVolt != aPrm.motorBaseVolt) return false;
             else if (this.motorAdjust != aPrm.motorAdjust) return false;

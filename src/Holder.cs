@@ -138,6 +138,11 @@ namespace B100XTest
             return true;
         }
 
+        public void stopTemperatureAdjust()
+        {
+            if (status == HolderStatus.TempAdjusting) endRun(HolderStatus.Ready);
+        }
+
         public void QuitExecution()
         {
             if (IsIdle()) return;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using B100XTest.Params;
 
 namespace B100XTest
 {
@@ -48,7 +47,7 @@ namespace B100XTest
         {
             // Path.Combine gets a single argument here, so the result is the specimen data folder
             // with "backup" appended.
-            return Path.Combine(Path.Combine(Params.Params.getFullPathOfSpecimenDataFile(), "backup"));
+            return Path.Combine(Path.Combine(Params.getFullPathOfSpecimenDataFile(), "backup"));
         }
 
         /// <summary>
@@ -68,7 +67,7 @@ namespace B100XTest
                 // Channels are stored zero-based but logged one-based, so ch 0 appears as "CH.1".
                 // holderSettings[ch] must exist for ch.
                 msg = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ", CH." + (ch + 1).ToString() + ", "
-                    + Params.Params.holderSettings[ch].holderName + ", " + calType;
+                    + Params.holderSettings[ch].holderName + ", " + calType;
                 msg = msg + ", OFFSET=" + calValue[0].ToString("F2") + ", SPAN=" + calValue[1].ToString("F2");
                 // The AD values are written as four-digit uppercase hex, for example 4660 becomes
                 // "1234".
@@ -101,8 +100,8 @@ namespace B100XTest
             try
             {
                 double[] calValue = new double[2];
-                calValue[0] = Params.Params.holderSettings[ch].Bw;
-                calValue[1] = Params.Params.holderSettings[ch].Aw;
+                calValue[0] = Params.holderSettings[ch].Bw;
+                calValue[1] = Params.holderSettings[ch].Aw;
                 ushort[] adValue = new ushort[3];
                 // The AD values are copied from the last readings held for this channel, so the
                 // record reflects whatever was polled most recently, not a fresh read.
@@ -131,7 +130,7 @@ namespace B100XTest
 
                 string msg;
                 msg = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ", CH." + (ch + 1).ToString() + ", "
-                    + Params.Params.holderSettings[ch].holderName + ", " + errMsg;
+                    + Params.holderSettings[ch].holderName + ", " + errMsg;
                 // An error record reuses the most recent AD readings for the channel, so it
                 // captures the sensor state at the moment of the error.
                 msg = msg + ", TEMPAD=" + mainForm.holderComms[ch].adValue[0].ToString("X4")
@@ -172,7 +171,7 @@ namespace B100XTest
 
                 string msg;
                 msg = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ", CH." + (ch + 1).ToString() + ", "
-                    + Params.Params.holderSettings[ch].holderName + ", "
+                    + Params.holderSettings[ch].holderName + ", "
                     + DO.ToString("F2") + ", " + temp.ToString("F2") + ", " + sensVolt.ToString("F2") + ", " + tempVolt.ToString("F2");
 
                 //ファイルへの書き込み

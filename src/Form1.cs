@@ -18,6 +18,12 @@ namespace B100XTest
         public HolderComm[] holderComms = new HolderComm[4];
         public AMSControllerForm AMSController = null;
 
+        // ExcelSettingForm shows these, CellErr_Flag also from its worker threads.
+        public static ExcelMsgDialog exceldia = new ExcelMsgDialog();   // CellErr_Flag: a cell could not be written
+        public static ExcelMsgDialog exceldia2 = new ExcelMsgDialog();  // CellNotNull_Flag: the start cell holds data
+        public static ExcelMsgDialog exceldia3 = new ExcelMsgDialog();  // neither: recording started
+        public ExcelSettingForm excelSettingForm;
+
         private TempAdjust tempAdjust = null;
         private bool settingMode = false;
 
@@ -55,6 +61,9 @@ namespace B100XTest
                 doCalibMenuItem.DropDownItems.Add(chItem);
             }
             applyMenuRestrict();
+
+            excelSettingForm = new ExcelSettingForm(this);
+            excelSettingForm.setSettingsToForm(0);
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -71,6 +80,7 @@ namespace B100XTest
         {
             uiTimer.Enabled = false;
             for (int i = 0; i < 4; i++) holderComms[i].stop();
+            excelSettingForm.CloseExcelFile();
         }
 
         /// <summary>
@@ -127,7 +137,37 @@ namespace B100XTest
         /// </summary>
         public void measurementEnded(int ch)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke((Action)(() => measurementEnded(ch)));
+                return;
+            }
             refreshChannel(ch);
+            sendResultToExcel(ch, holders[ch].resultDO, holders[ch].resultTemperature);
+        }
+
+        /// <summary>
+        /// Hands a finished reading of channel ch to the Excel recorder while a workbook is open.
+        /// Runs on the UI thread: SetAllExcelDataN pumps messages while it waits.
+        /// </summary>
+        public void sendResultToExcel(int ch, double DO, double temp)
+        {
+            if (!ExcelSettingForm.ExcelFileOpenFlag) return;
+            Point posi, tempPosi, chPosi, datePosi, clnPosi, namePosi;
+            byte d1d2;
+            excelSettingForm.GetExcelPosition(ch, out posi, out tempPosi, out chPosi, out datePosi, out d1d2, out clnPosi, out namePosi);
+            excelSettingForm.SetMesOrder(posi, namePosi, ch);
+            // The chloride field is headed 塩化物イオン補正記録: it records whether the correction is on.
+            double cln = Params.chlorideCorrect ? 1 : 0;
+            // Worker N reads slot N-1, so channel ch goes through SetAllExcelData{ch+1}.
+            switch (ch)
+            {
+                case 0: excelSettingForm.SetAllExcelData1(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
+                case 1: excelSettingForm.SetAllExcelData2(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
+                case 2: excelSettingForm.SetAllExcelData3(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
+                case 3: excelSettingForm.SetAllExcelData4(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
+            }
+            excelSettingForm.EraseMesOrder(ch);
         }
 
         private void comm_recvedADValue(int ch)
@@ -154,6 +194,12 @@ namespace B100XTest
                     holder.QuitExecution();
                 }
                 refreshChannel(i);
+            }
+            // The recorder's stop button ends the measurements that are going on.
+            if (excelSettingForm.GetExcelMesStop())
+            {
+                foreach (Holder holder in holders)
+                    if (holder.status == Holder.HolderStatus.Measuring) holder.QuitExecution();
             }
             if (JISModeChangeFlag)
             {
@@ -211,6 +257,12 @@ namespace B100XTest
             int ch = (int)item.OwnerItem.Tag;
             Holder.CalibMode mode = (Holder.CalibMode)item.Tag;
             if (!holders[ch].startCalibration(mode)) MessageBox.Show("CH." + (ch + 1).ToString() + " の校正を開始できません。");
+        }
+
+        private void excelSettingMenuItem_Click(object sender, EventArgs e)
+        {
+            excelSettingForm.Show();
+            excelSettingForm.Activate();
         }
 
         private void tempCalibMenuItem_Click(object sender, EventArgs e)

@@ -127,7 +127,7 @@ namespace B100XTest
             commPort.StopBits              = StopBits.One;
             commPort.WriteBufferSize       = 1024;
             commPort.ReadBufferSize        = 1024;
-            commPort.ReceivedBytesThreshold = 1;
+            // ReceivedBytesThreshold keeps its default of 1; Mono's SerialPort throws on setting it.
             commPort.WriteTimeout          = 1;
             commPort.DataReceived         += new SerialDataReceivedEventHandler(commPort_DataReceived);
 

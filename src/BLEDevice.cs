@@ -264,7 +264,7 @@ namespace B100XTest
                                 else
                                     commSubState = HolderCommSubState.Sending;
                                 break;
-                            case HolderCommState.Sampling:
+                            case HolderCommState.InSampling:
                                 if (stopSamplingReq)
                                 {
                                     stopSamplingReq = false;
@@ -457,6 +457,8 @@ namespace B100XTest
                     adValue[3] = 0;
                     curMotorRPM = BitConverter.ToInt16(RxData, 13);
                     swStatus = RxData[15];
+                    // Each AD packet restarts the count of the data timeout that the start armed.
+                    dataTimeoutCounter = 0;
                     // Outside sampling an AD packet counts as the reply that was awaited, so the
                     // pending command is re-sent on the next response.
                     if (commState != HolderCommState.Sampling)

@@ -47,7 +47,12 @@ namespace B100XTest
                 holders[i] = new Holder();
                 holders[i].holderNo = i;
                 holders[i].mainForm = this;
-                holderComms[i] = new HolderComm(i);
+                holderComms[i] = Params.portName[i].StartsWith("BTP") ? new BLEDevice(i) : new HolderComm(i);
+                if (holderComms[i] is BLEDevice ble)
+                {
+                    ble.setDevAddress(Params.devAddress[i]);
+                    ble.deviceName = Params.holderSettings[i].holderName;
+                }
                 holders[i].setComm(holderComms[i]);
                 holderComms[i].setCommPortNo(Params.portName[i]);
                 int ch = i;

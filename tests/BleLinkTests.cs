@@ -8,6 +8,8 @@ namespace B100XTest.Tests
 {
     public class BleLinkTests
     {
+        public BleLinkTests() { ProgramFixture.Init(); }
+
         [Fact]
         public void BtpHolderReachesReadyWithItsParametersAndAnUnknownAddressStaysUnconnected()
         {

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
+// The tests share Params and the program's windows, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace B100XTest.Tests
 {
     /// <summary>

@@ -40,9 +40,9 @@ namespace B100XTest
             //プローブがある場合, 温度調整のタブを追加する
             for(int i = 0; i < 4; i++)
             {
-                // Only channels whose holder status is not NONE get a tab, so the tab index need
+                // Only channels whose holder status is not NotFound get a tab, so the tab index need
                 // not match the channel number.
-                if (mainForm.holders[i].status != HolderServerState.NONE) tabControl1.TabPages.Add(pages[i]);
+                if (mainForm.holders[i].status != Holder.HolderStatus.NotFound) tabControl1.TabPages.Add(pages[i]);
             }
         }
 

@@ -91,20 +91,18 @@ namespace B100XTest
 
         /// <summary>
         /// 3点 (目標温度 target[i], 実測電圧 volt[i] mV, 低/中/高の順) から温度係数を求める.
-        /// 測定時の換算式 (Holder) の逆算である:
-        ///   Kt = ADm / 20 (mV/℃, 既定の係数では電圧が℃に比例し, ADm が 20℃ の電圧)
-        ///   v &lt;= ADm : T = 20 + AL * (v - ADm) / Kt + BL
-        ///   v &gt;  ADm : T = 20 + AH * (v - ADm) / Kt + BH
-        /// ADm は中の点の電圧, 低温側は点1-2, 高温側は点2-3 を通り, BL = BH = 中の目標温度 - 20.
+        /// 測定時の換算式 Holder.calcTemperature の逆算である (Kt = Holder.TempSlope mV/℃):
+        ///   v &lt;= ADm : T = 20 + AL * (v - ADm) / Kt + BL + Bwt
+        ///   v &gt;  ADm : T = 20 + AH * (v - ADm) / Kt + BH + Bwt
+        /// ADm は中の点の電圧, 低温側は点1-2, 高温側は点2-3 を通り, BL = BH = 中の目標温度 - 20 - Bwt.
         /// </summary>
         public static void calcCoefficients(HolderParams p, double[] target, double[] volt)
         {
             p.ADm = volt[1];
-            double kt = p.ADm / 20;
-            p.AL = (target[1] - target[0]) * kt / (volt[1] - volt[0]);
-            p.AH = (target[2] - target[1]) * kt / (volt[2] - volt[1]);
-            p.BL = target[1] - 20;
-            p.BH = target[1] - 20;
+            p.AL = (target[1] - target[0]) * Holder.TempSlope / (volt[1] - volt[0]);
+            p.AH = (target[2] - target[1]) * Holder.TempSlope / (volt[2] - volt[1]);
+            p.BL = target[1] - 20 - p.Bwt;
+            p.BH = p.BL;
             for (int i = 0; i < 3; i++)
             {
                 p.tempAdjustTarget[i] = target[i];

@@ -1,7 +1,3 @@
-using System;
-using System.IO;
-using System.Threading;
-using System.Windows.Forms;
 using Xunit;
 
 namespace B100XTest.Tests
@@ -13,28 +9,15 @@ namespace B100XTest.Tests
         [Fact]
         public void BtpHolderReachesReadyWithItsParametersAndAnUnknownAddressStaysUnconnected()
         {
-            string sim = Path.GetTempFileName();
-            File.WriteAllText(sim, "123456789012 0 1427 510 4800\n");
-            Environment.SetEnvironmentVariable("B100X_BLE_SIM", sim);
             B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
-            row.holderPort1 = "BTP1";
-            row.holderName1 = "0001";
-            row.HolderDevAddress1 = "123456789012";
             row.holderPort2 = "BTP2";
             row.holderName2 = "0002";
             row.HolderDevAddress2 = "999999";
-            Params.publishUserSettings();
-
-            Form1 form = new Form1();
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("123456789012", "123456789012 0 1427 510 4800\n");
             try
             {
-                form.Show();
                 BLEDevice ble = (BLEDevice)form.holderComms[0];
-                for (int i = 0; i < 300 && !(ble.isConnect() && ble.recvParamOK && ble.adVolt[2] == 4800); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
+                ProgramFixture.Pump(() => ble.adVolt[2] == 4800, 5);
 
                 Assert.True(ble.isConnect());
                 Assert.True(ble.recvVersionOK);
@@ -47,7 +30,9 @@ namespace B100XTest.Tests
             finally
             {
                 form.Close();
-                File.Delete(sim);
+                row.holderPort2 = "";
+                row.holderName2 = "";
+                row.HolderDevAddress2 = "";
             }
         }
     }

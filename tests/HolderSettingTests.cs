@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,28 +10,16 @@ namespace B100XTest.Tests
     {
         public HolderSettingTests() { ProgramFixture.Init(); }
 
-        // Form1 with a Bluetooth holder on channel 1, played by the stand-in at address 4660.
         private static Form1 FormWithBluetoothHolder()
         {
-            string sim = Path.Combine(Path.GetTempPath(), "b100x_holdersetting_sim.txt");
-            File.WriteAllText(sim, "4660 0 500 600 3700\n");
-            Environment.SetEnvironmentVariable("B100X_BLE_SIM", sim);
-            B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
-            row.holderPort1 = "BTP1";
-            row.holderName1 = "0001";
-            row.HolderDevAddress1 = "4660";
-            Params.publishUserSettings();
-            Form1 form = new Form1();
-            form.Show();
-            BLEDevice ble = (BLEDevice)form.holderComms[0];
-            Pump(() => ble.isConnect());
-            Assert.True(ble.isConnect());
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("4660", "4660 0 500 600 3700\n");
+            Assert.True(((BLEDevice)form.holderComms[0]).isConnect());
             return form;
         }
 
         private static void Pump(Func<bool> done)
         {
-            for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
+            ProgramFixture.Pump(done, 20);
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xunit;
+
+namespace B100XTest.Tests
+{
+    public class HolderTests
+    {
+        public HolderTests()
+        {
+            ProgramFixture.Init();
+            Params.quickModeFlag = true;
+            Params.AtQ = 3;
+            Params.AhQ = 0.04;
+            Params.At1max = 6;
+            Params.At0 = 3;
+            Params.Ah0 = 0.04;
+            Params.At0max = 6;
+        }
+
+        // Voltages that swing by 100 mV every second, so they never settle.
+        private static string Unsettled(string address, int seconds)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int s = 0; s < seconds; s++) sb.Append(address + " " + s + " 1427 " + (s % 2 == 0 ? 450 : 550) + " 4800\n");
+            return sb.ToString();
+        }
+
+        [Fact]
+        public void ConversionAtKnownPoints()
+        {
+            HolderParams hp = new HolderParams { ADm = 1427, AL = 1.0, AH = 0.5, BL = 0.2, BH = 0.2, Bwt = 0.3, Aw = 510, Bw = 10 };
+            Assert.Equal(20.5, Holder.calcTemperature(hp, 1427), 9);
+            Assert.Equal(10.5, Holder.calcTemperature(hp, 1327), 9);   // below ADm: AL, BL
+            Assert.Equal(25.5, Holder.calcTemperature(hp, 1527), 9);   // above ADm: AH, BH
+
+            Params.hPA = 1013;
+            Params.DOAdjust = 0.03;
+            Assert.Equal(0.03, Holder.calcDO(hp, 10, 20), 9);          // offset Bw reads zero
+            Assert.Equal(8.84 / 1.0000095 + 0.03, Holder.calcDO(hp, 510, 20), 4);   // span at 20℃
+            Assert.Equal(8.84 / 1.4206836 + 0.03, Holder.calcDO(hp, 510, 35), 4);   // temperature factor
+            Params.hPA = 900;
+            Assert.Equal(8.84 / 1.0000095 * 900 / 1013 + 0.03, Holder.calcDO(hp, 510, 20), 4);
+            Params.hPA = 1013;
+        }
+
+        [Fact]
+        public void ButtonStartsAMeasurementThatEndsMeasuredAndIsLogged()
+        {
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("7001", "7001 0 1427 510 4800\n7001 4 1427 505 4800 button\n7001 5 1427 505 4800\n");
+            try
+            {
+                Holder holder = form.holders[0];
+                ProgramFixture.Pump(() => holder.status == Holder.HolderStatus.Measuring, 10);
+                Assert.Equal(Holder.HolderStatus.Measuring, holder.status);
+                ProgramFixture.Pump(() => holder.checkMeasurement(), 15);
+
+                Assert.Equal(Holder.HolderStatus.Measured, holder.status);
+                Assert.Equal(20.0, holder.resultTemperature, 6);
+                Assert.Equal(8.84 * 505 / 510 / 1.0000095 + 0.03, holder.resultDO, 4);
+                string log = Directory.GetFiles(LogFile.getDirectoryOfDataLogFile(), "T" + holder.startTime.ToString("yyyyMMddHHmmss") + "_1.csv").Single();
+                Assert.Contains(", " + holder.resultDO.ToString("F3") + ", 20.00, 505.00, 1427.00", File.ReadAllLines(log).Last());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MeasurementThatNeverSettlesEndsInQuit()
+        {
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("7002", Unsettled("7002", 60));
+            try
+            {
+                Holder holder = form.holders[0];
+                Assert.True(holder.startMeasurement());
+                ProgramFixture.Pump(() => holder.checkMeasurement(), 20);
+                Assert.Equal(Holder.HolderStatus.Quit, holder.status);
+                Assert.True(holder.checkHolderError());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AirCalibrationTakesTheStableVoltageAsSpan()
+        {
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("7003", "7003 0 1427 480 4800\n");
+            try
+            {
+                Holder holder = form.holders[0];
+                BLEDevice ble = (BLEDevice)form.holderComms[0];
+                short maxRpm = 0;
+                ble.recvedADValue += (s, e) => maxRpm = Math.Max(maxRpm, ble.curMotorRPM);
+                Assert.True(holder.startCalibration(Holder.CalibMode.AirCalib));
+                ProgramFixture.Pump(() => holder.status != Holder.HolderStatus.Calibrating, 15);
+                ProgramFixture.Pump(() => !ble.sendParamReq && !ble.verifyParamReq, 10);
+
+                Assert.Equal(Holder.HolderStatus.Ready, holder.status);
+                Assert.Equal(Holder.CalibMode.Normal, Form1.calibMode);
+                Assert.Equal(0, maxRpm);
+                Assert.Equal(480, Params.holderSettings[0].Aw);
+                Assert.True(ble.verifyParamOK);
+                string file = Path.Combine(Params.getFullPathOfHolderSettingFolder(false), Params.holderSettings[0].holderName + ".xml");
+                Assert.Contains("<Aw>480</Aw>", File.ReadAllText(file));
+                Assert.Contains("SPAN=480", File.ReadAllLines(LogFile.getFullPathOfProofLogFile()).Last().Replace(" ", ""));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CalibrationTimeoutAndOutOfRangeSpanLeaveAwAsItWas()
+        {
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("7004", Unsettled("7004", 30) + "7004 30 1427 1500 4800\n");
+            try
+            {
+                Holder holder = form.holders[0];
+                double aw = Params.holderSettings[0].Aw;
+                Assert.True(holder.startCalibration(Holder.CalibMode.WaterCalib));
+                ProgramFixture.Pump(() => holder.status != Holder.HolderStatus.Calibrating, 20);
+                Assert.Equal(Holder.HolderStatus.ManCalibTimeout, holder.status);
+
+                ProgramFixture.Pump(() => form.holderComms[0].adVolt[1] == 1500, 30);
+                holder.setHolderStatus(Holder.HolderStatus.Ready);
+                Assert.True(holder.startCalibration(Holder.CalibMode.WaterCalib));
+                ProgramFixture.Pump(() => holder.status != Holder.HolderStatus.Calibrating, 15);
+                Assert.Equal(Holder.HolderStatus.CalibError, holder.status);
+                Assert.Equal(aw, Params.holderSettings[0].Aw);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

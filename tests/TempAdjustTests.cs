@@ -10,6 +10,8 @@ namespace B100XTest.Tests
 {
     public class TempAdjustTests
     {
+        public TempAdjustTests() { ProgramFixture.Init(); }
+
         [Fact]
         public void CoefficientsFromThreePointsConvertBackToTheTargets()
         {
@@ -28,51 +30,48 @@ namespace B100XTest.Tests
             for (int i = 0; i < 3; i++) Assert.Equal(target[i], Holder.calcTemperature(p, volt[i]), 9);
         }
 
-        // Records the parameters the save writes to the probe.
-        private class RecordingComm : HolderComm
-        {
-            public HolderParams written;
-            public RecordingComm() : base(0) { }
-            public override string getMethod() { return "BLE"; }
-            public override Task<bool> writeHolderParam(HolderParams param) { written = param; return Task.FromResult(true); }
-        }
-
         [Fact]
         public void SaveWritesValidCoefficientsToTheHolderFileAndTheProbe()
         {
-            Form1 form = new Form1();
-            RecordingComm comm = new RecordingComm();
-            form.holderComms[0] = comm;
-            form.holders[0].status = Holder.HolderStatus.Ready;
-            Params.holderSettings[0].Bwt = 0;
-            Params.saveHolderSettingToFile(0);
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("7101", "7101 0 1427 510 4800\n");
             TempAdjust window = new TempAdjust(form);
             window.Show();
             TempAdjustControl control = (TempAdjustControl)typeof(TempAdjust).GetField("tempAdjustControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
             Button[] buttons = control.Controls.OfType<Button>().ToArray();   // start, stop, take 1-3, save
+            int boxes = 0;
             Timer closer = new Timer { Interval = 100 };
-            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { boxes++; f.Close(); } };
             closer.Start();
+            double adm = Params.holderSettings[0].ADm;
 
             // A slope far from the nominal one gives AL = 5, which Validate refuses: nothing is saved.
-            double[] volt = { 100, 130, 160 };
-            for (int i = 0; i < 3; i++) { control.setSensorVolt(volt[i]); buttons[2 + i].PerformClick(); }
+            take(window, buttons, 100, 130, 160);
             buttons[5].PerformClick();
-            Assert.Null(comm.written);
+            ProgramFixture.Pump(() => boxes == 1, 20);
+            Assert.Equal(adm, Params.holderSettings[0].ADm);
 
-            volt = new double[] { 100, 230, 410 };
-            for (int i = 0; i < 3; i++) { control.setSensorVolt(volt[i]); buttons[2 + i].PerformClick(); }
+            take(window, buttons, 100, 230, 410);
             buttons[5].PerformClick();
+            ProgramFixture.Pump(() => boxes == 2, 20);
+            Task<bool> read = form.holderComms[0].readHolderParam();
+            ProgramFixture.Pump(() => read.IsCompleted, 20);
             closer.Stop();
             window.Dispose();
-            form.Dispose();
+            form.Close();
 
-            Assert.Equal(230, comm.written.ADm, 9);
-            Assert.Equal(150.0 / 130, comm.written.AL, 9);
-            Assert.Equal(150.0 / 180, comm.written.AH, 9);
+            Assert.True(read.Result);
+            HolderParams probe = HolderParams.binaryToSetting(form.holderComms[0].rxParamBuff);
+            Assert.Equal(230, probe.ADm, 9);
+            Assert.Equal(1.154, probe.AL, 9);
+            Assert.Equal(0.833, probe.AH, 9);
             string file = File.ReadAllText(Path.Combine(Params.getFullPathOfHolderSettingFolder(false), Params.holderSettings[0].holderName + ".xml"));
             Assert.Contains("<ADm>230</ADm>", file);
             Assert.Contains("<温度校正実測電圧35>410</温度校正実測電圧35>", file);
+        }
+
+        private static void take(TempAdjust window, Button[] buttons, params double[] volt)
+        {
+            for (int i = 0; i < 3; i++) { window.addSensorData(0, volt[i]); buttons[2 + i].PerformClick(); }
         }
     }
 }

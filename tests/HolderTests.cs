@@ -8,9 +8,12 @@ namespace B100XTest.Tests
 {
     public class HolderTests
     {
-        public HolderTests()
+        public HolderTests() { ProgramFixture.Init(); }
+
+        // Form1 with a Bluetooth holder on channel 1, known coefficients and short stability windows.
+        private static Form1 ReadyForm(string address, string input)
         {
-            ProgramFixture.Init();
+            Form1 form = ReadyForm(address, input);
             Params.quickModeFlag = true;
             Params.AtQ = 3;
             Params.AhQ = 0.04;
@@ -18,6 +21,17 @@ namespace B100XTest.Tests
             Params.At0 = 3;
             Params.Ah0 = 0.04;
             Params.At0max = 6;
+            Params.hPA = 1013;
+            Params.DOAdjust = 0.03;
+            HolderParams hp = Params.holderSettings[0];
+            hp.ADm = 1427; hp.AL = hp.AH = 1; hp.BL = hp.BH = hp.Bwt = 0; hp.Aw = 510; hp.Bw = 0;
+            return form;
+        }
+
+        private static void Close(Form1 form)
+        {
+            form.holders[0].QuitExecution();
+            form.Close();
         }
 
         // Voltages that swing by 100 mV every second, so they never settle.
@@ -49,7 +63,7 @@ namespace B100XTest.Tests
         [Fact]
         public void ButtonStartsAMeasurementThatEndsMeasuredAndIsLogged()
         {
-            Form1 form = ProgramFixture.FormWithBluetoothHolder("7001", "7001 0 1427 510 4800\n7001 4 1427 505 4800 button\n7001 5 1427 505 4800\n");
+            Form1 form = ReadyForm("7001", "7001 0 1427 510 4800\n7001 4 1427 505 4800 button\n7001 5 1427 505 4800\n");
             try
             {
                 Holder holder = form.holders[0];
@@ -65,14 +79,14 @@ namespace B100XTest.Tests
             }
             finally
             {
-                form.Close();
+                Close(form);
             }
         }
 
         [Fact]
         public void MeasurementThatNeverSettlesEndsInQuit()
         {
-            Form1 form = ProgramFixture.FormWithBluetoothHolder("7002", Unsettled("7002", 60));
+            Form1 form = ReadyForm("7002", Unsettled("7002", 60));
             try
             {
                 Holder holder = form.holders[0];
@@ -83,14 +97,14 @@ namespace B100XTest.Tests
             }
             finally
             {
-                form.Close();
+                Close(form);
             }
         }
 
         [Fact]
         public void AirCalibrationTakesTheStableVoltageAsSpan()
         {
-            Form1 form = ProgramFixture.FormWithBluetoothHolder("7003", "7003 0 1427 480 4800\n");
+            Form1 form = ReadyForm("7003", "7003 0 1427 480 4800\n");
             try
             {
                 Holder holder = form.holders[0];
@@ -112,14 +126,14 @@ namespace B100XTest.Tests
             }
             finally
             {
-                form.Close();
+                Close(form);
             }
         }
 
         [Fact]
         public void CalibrationTimeoutAndOutOfRangeSpanLeaveAwAsItWas()
         {
-            Form1 form = ProgramFixture.FormWithBluetoothHolder("7004", Unsettled("7004", 30) + "7004 30 1427 1500 4800\n");
+            Form1 form = ReadyForm("7004", Unsettled("7004", 30) + "7004 30 1427 1500 4800\n");
             try
             {
                 Holder holder = form.holders[0];
@@ -137,7 +151,7 @@ namespace B100XTest.Tests
             }
             finally
             {
-                form.Close();
+                Close(form);
             }
         }
     }

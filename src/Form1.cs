@@ -177,6 +177,7 @@ namespace B100XTest
 
         private void comm_recvedADValue(int ch)
         {
+            contMeasFeed(ch);
             if (tempAdjust == null || !IsHandleCreated) return;
             BeginInvoke((Action)(() =>
             {

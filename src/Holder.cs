@@ -12,7 +12,7 @@ namespace B100XTest
         {
             NotFound, Disabled, Ready, Measuring, Measured, Calibrating, Calibrated, TempAdjusting, Quit,
             TempError, WagnitChange, WagnitDown, WagnitError, WagnitLife, WagnitMaint, BatteryChange,
-            CalibError, ManCalibTimeout, PressureTimeout, TempAdjTimeout
+            CalibError, ManCalibTimeout, PressureTimeout, TempAdjTimeout, ContMeasuring
         }
 
         public enum CalibMode { Normal, AirCalib, WaterCalib }
@@ -53,7 +53,8 @@ namespace B100XTest
 
         public bool IsIdle()
         {
-            return status != HolderStatus.Measuring && status != HolderStatus.Calibrating && status != HolderStatus.TempAdjusting;
+            return status != HolderStatus.Measuring && status != HolderStatus.Calibrating && status != HolderStatus.TempAdjusting
+                && status != HolderStatus.ContMeasuring;
         }
 
         /// <summary>
@@ -141,6 +142,21 @@ namespace B100XTest
         public void stopTemperatureAdjust()
         {
             if (status == HolderStatus.TempAdjusting) endRun(HolderStatus.Ready);
+        }
+
+        /// <summary>
+        /// A continuous measurement samples until stopped; it has no stability end.
+        /// </summary>
+        public bool startContinuous()
+        {
+            if (!canStartMeasurement()) return false;
+            startRun(HolderStatus.ContMeasuring);
+            return true;
+        }
+
+        public void stopContinuous()
+        {
+            if (status == HolderStatus.ContMeasuring) endRun(HolderStatus.Ready);
         }
 
         public void QuitExecution()

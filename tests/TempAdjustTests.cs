@@ -36,6 +36,7 @@ namespace B100XTest.Tests
             Form1 form = ProgramFixture.FormWithBluetoothHolder("7101", "7101 0 1427 510 4800\n");
             TempAdjust window = new TempAdjust(form);
             window.Show();
+            Assert.Single(window.Controls.OfType<TabControl>().First().TabPages);   // only the connected channel
             TempAdjustControl control = (TempAdjustControl)typeof(TempAdjust).GetField("tempAdjustControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
             Button[] buttons = control.Controls.OfType<Button>().ToArray();   // start, stop, take 1-3, save
             int boxes = 0;

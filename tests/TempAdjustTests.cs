@@ -43,13 +43,14 @@ namespace B100XTest.Tests
             Timer closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { boxes++; f.Close(); } };
             closer.Start();
-            double adm = Params.holderSettings[0].ADm;
+            HolderParams hp = Params.holderSettings[0];
+            double[] before = { hp.ADm, hp.AL, hp.BL, hp.AH, hp.BH };
 
             // A slope far from the nominal one gives AL = 5, which Validate refuses: nothing is saved.
             take(window, buttons, 100, 130, 160);
             buttons[5].PerformClick();
             ProgramFixture.Pump(() => boxes == 1, 20);
-            Assert.Equal(adm, Params.holderSettings[0].ADm);
+            Assert.Equal(before[0], hp.ADm);
 
             take(window, buttons, 100, 230, 410);
             buttons[5].PerformClick();
@@ -59,13 +60,15 @@ namespace B100XTest.Tests
             closer.Stop();
             window.Dispose();
             form.Close();
+            string file = File.ReadAllText(Path.Combine(Params.getFullPathOfHolderSettingFolder(false), hp.holderName + ".xml"));
+            hp.ADm = before[0]; hp.AL = before[1]; hp.BL = before[2]; hp.AH = before[3]; hp.BH = before[4];   // for the other tests
+            Params.saveHolderSettingToFile(0);
 
             Assert.True(read.Result);
             HolderParams probe = HolderParams.binaryToSetting(form.holderComms[0].rxParamBuff);
             Assert.Equal(230, probe.ADm, 9);
             Assert.Equal(1.154, probe.AL, 9);
             Assert.Equal(0.833, probe.AH, 9);
-            string file = File.ReadAllText(Path.Combine(Params.getFullPathOfHolderSettingFolder(false), Params.holderSettings[0].holderName + ".xml"));
             Assert.Contains("<ADm>230</ADm>", file);
             Assert.Contains("<温度校正実測電圧35>410</温度校正実測電圧35>", file);
         }

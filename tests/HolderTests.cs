@@ -13,7 +13,7 @@ namespace B100XTest.Tests
         // Form1 with a Bluetooth holder on channel 1, known coefficients and short stability windows.
         private static Form1 ReadyForm(string address, string input)
         {
-            Form1 form = ReadyForm(address, input);
+            Form1 form = ProgramFixture.FormWithBluetoothHolder(address, input);
             Params.quickModeFlag = true;
             Params.AtQ = 3;
             Params.AhQ = 0.04;

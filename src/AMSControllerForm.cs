@@ -59,7 +59,7 @@ namespace B100XTest
         /// </summary>
         private string rxStat = "WT";
 
-        private string recvBuff;
+        private string recvBuff = "";
 
         private int comRetryCnt;
 
@@ -463,9 +463,9 @@ namespace B100XTest
                     {
                         stopping = stopReq = false;
                         waitResp = false;
-                        // When closing was asked for during motion, the form is disposed only
+                        // When closing was asked for during motion, the form is closed only
                         // after the unit accepts EM.
-                        if (exitReq) Dispose();
+                        if (exitReq) Close();
                     }
 
                     if ((recvNG) || (comTimeout))
@@ -1241,7 +1241,7 @@ namespace B100XTest
 
         private void closeButton_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void stopButton_Click(object sender, EventArgs e)

@@ -1,0 +1,116 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace B100XTest.Tests
+{
+    public class WindowTests
+    {
+        public WindowTests() { ProgramFixture.Init(); }
+
+        private static void ClickMenu(Form1 form, string menu, string item)
+        {
+            ToolStripMenuItem parent = (ToolStripMenuItem)((MenuStrip)form.Controls.Find("menuStrip1", true)[0]).Items[menu];
+            parent.DropDownItems[item].PerformClick();
+        }
+
+        [Fact]
+        public void ActionSettingsAreSavedThroughTheFormAndParams()
+        {
+            B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
+            string oldPath = row.DataPath;
+            bool oldAutoSave = row.autoSave;
+            using (ActionSetting window = new ActionSetting())
+            {
+                window.Controls.Find("dataPathTextBox", true)[0].Text = Path.GetTempPath();
+                window.Controls.Find("settingPathTextBox", true)[0].Text = Path.GetDirectoryName(Params.getFullPathOfUserSetting());
+                CheckBox autoSave = (CheckBox)window.Controls.Find("autoSaveCheckBox", true)[0];
+                autoSave.Checked = !oldAutoSave;
+                Assert.True(window.getSettingsFromForm());
+            }
+            Params.saveUserSettingToFile();
+            Params.publishUserSettings();
+
+            B100XSettings saved = new B100XSettings();
+            saved.ReadXml(Params.getFullPathOfUserSetting());
+            Assert.Equal(Path.GetTempPath(), saved.UserSettings[0].DataPath);
+            Assert.Equal(!oldAutoSave, saved.UserSettings[0].autoSave);
+            Assert.Equal(!oldAutoSave, Params.autoSaveFlag);
+
+            row = Params.settingsDataSet.UserSettings[0];
+            row.DataPath = oldPath;
+            row.autoSave = oldAutoSave;
+            Params.saveUserSettingToFile();
+            Params.publishUserSettings();
+        }
+
+        [Fact]
+        public void MeasuredResultIsHandedToTheExcelRecorderOfItsChannel()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            try
+            {
+                ExcelSettingForm.ExcelFileOpenFlag = true;
+                form.holders[1].resultDO = 8.25;
+                form.holders[1].resultTemperature = 21.5;
+                form.measurementEnded(1);
+
+                FieldInfo DO = typeof(ExcelSettingForm).GetField("excel_DO", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo temp = typeof(ExcelSettingForm).GetField("excel_Temp", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(new double[] { 0, 8.25, 0, 0 }, (double[])DO.GetValue(form.excelSettingForm));
+                Assert.Equal(new double[] { 0, 21.5, 0, 0 }, (double[])temp.GetValue(form.excelSettingForm));
+            }
+            finally
+            {
+                ExcelSettingForm.ExcelFileOpenFlag = false;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AutosamplerWindowDisablesChannels2To4AndSavesItsPort()
+        {
+            Params.menuRestrict = 0;
+            Form1 form = new Form1();
+            form.Show();
+            string path = Path.Combine(Path.GetDirectoryName(Params.getFullPathOfUserSetting()), "AMSSetting.xml");
+            File.Delete(path);
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (AMSSettingDialog dialog in Application.OpenForms.OfType<AMSSettingDialog>().ToList())
+                {
+                    dialog.setData("/dev/ttyB100X");
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            try
+            {
+                for (int i = 1; i < 4; i++) form.holders[i].setHolderStatus(Holder.HolderStatus.Measured);
+                ClickMenu(form, "measureMenuItem", "autoMeasMenuItem");
+                AMSControllerForm ams = form.AMSController;
+                Assert.NotNull(ams);
+                ProgramFixture.Pump(() => form.holders[3].status == Holder.HolderStatus.Disabled, 5);
+                for (int i = 1; i < 4; i++) Assert.Equal(Holder.HolderStatus.Disabled, form.holders[i].status);
+
+                answer.Start();
+                ((Button)ams.Controls.Find("settingButton", true)[0]).PerformClick();
+                answer.Stop();
+                ((Button)ams.Controls.Find("closeButton", true)[0]).PerformClick();
+                ProgramFixture.Pump(() => form.AMSController == null, 5);
+
+                Assert.Null(form.AMSController);
+                for (int i = 1; i < 4; i++) Assert.Equal(Holder.HolderStatus.Measured, form.holders[i].status);
+                Assert.Contains("/dev/ttyB100X", File.ReadAllText(path));
+            }
+            finally
+            {
+                answer.Dispose();
+                form.Close();
+            }
+        }
+    }
+}

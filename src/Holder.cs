@@ -220,7 +220,11 @@ namespace B100XTest
             currentDO = calcDO(hp, sensVolt, currentTemperature);
 
             // A sampling start that no run asked for comes from the probe's button.
-            if (comm.inSampling && IsIdle() && status != HolderStatus.Disabled && checkCondition()) startRun(HolderStatus.Measuring);
+            if (comm.inSampling && IsIdle() && status != HolderStatus.Disabled)
+            {
+                if (checkCondition()) startRun(HolderStatus.Measuring);
+                else comm.stopSampling();
+            }
 
             if (status == HolderStatus.Measuring)
             {

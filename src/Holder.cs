@@ -10,7 +10,7 @@ namespace B100XTest
     {
         public enum HolderStatus
         {
-            NotFound, Disabled, Ready, Measuring, Measured, Calibrating, Calibrated, TempAdjusting, Quit,
+            NotFound, Disabled, Ready, Measuring, Measured, Calibrating, TempAdjusting, Quit,
             TempError, WagnitChange, WagnitDown, WagnitError, WagnitLife, WagnitMaint, BatteryChange,
             CalibError, ManCalibTimeout, PressureTimeout, TempAdjTimeout, ContMeasuring
         }

@@ -113,7 +113,7 @@ namespace B100XTest.Tests
                 ble.recvedADValue += (s, e) => maxRpm = Math.Max(maxRpm, ble.curMotorRPM);
                 Assert.True(holder.startCalibration(Holder.CalibMode.AirCalib));
                 ProgramFixture.Pump(() => holder.status != Holder.HolderStatus.Calibrating, 15);
-                ProgramFixture.Pump(() => !ble.sendParamReq && !ble.verifyParamReq, 10);
+                ProgramFixture.Pump(() => ble.verifyParamOK, 10);   // the probe write follows the file save
 
                 Assert.Equal(Holder.HolderStatus.Ready, holder.status);
                 Assert.Equal(Holder.CalibMode.Normal, Form1.calibMode);

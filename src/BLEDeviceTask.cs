@@ -18,36 +18,42 @@ namespace B100XTest
 
         /// <summary>
         /// Starts, once, the consumer of requestQue; connect, disconnect and writes run one at a
-        /// time in the order queued.
+        /// time in the order queued. It has a thread of its own, because it blocks while the queue
+        /// is empty and a pool thread held so delays the replies and timers of every holder.
         /// </summary>
         void ExecuteTask()
         {
             if (requestTask != null) return;
-            requestTask = Task.Run(async () =>
+            requestTask = Task.Factory.StartNew(() =>
             {
                 foreach (var req in requestQue.GetConsumingEnumerable())
                 {
                     try
                     {
-                        switch (req.request)
-                        {
-                            case BLEREQUEST.REQUEST.Connect:
-                                await connect();
-                                break;
-                            case BLEREQUEST.REQUEST.Disconnect:
-                                disconnect();
-                                break;
-                            case BLEREQUEST.REQUEST.Send:
-                                if (CHARACTERISTIC_UUID_TX != null) await CHARACTERISTIC_UUID_TX.WriteValueAsync(req.data.AsBuffer());
-                                break;
-                        }
+                        ExecuteRequest(req).Wait();
                     }
                     catch (Exception)
                     {
                         // A bad address or a lost link: the watchdog and the comm loop recover.
                     }
                 }
-            });
+            }, TaskCreationOptions.LongRunning);
+        }
+
+        async Task ExecuteRequest(BLEREQUEST req)
+        {
+            switch (req.request)
+            {
+                case BLEREQUEST.REQUEST.Connect:
+                    await connect();
+                    break;
+                case BLEREQUEST.REQUEST.Disconnect:
+                    disconnect();
+                    break;
+                case BLEREQUEST.REQUEST.Send:
+                    if (CHARACTERISTIC_UUID_TX != null) await CHARACTERISTIC_UUID_TX.WriteValueAsync(req.data.AsBuffer());
+                    break;
+            }
         }
 
         void disconnect()

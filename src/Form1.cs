@@ -207,11 +207,6 @@ namespace B100XTest
                 foreach (Holder holder in holders)
                     if (holder.status == Holder.HolderStatus.Measuring) holder.QuitExecution();
             }
-            if (JISModeChangeFlag)
-            {
-                JISModeChangeFlag = false;
-                Text = Params.applicationName + " " + Params.version + (Params.JIS2016Mode ? " (JIS2016)" : "");
-            }
         }
 
         /// <summary>

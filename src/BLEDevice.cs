@@ -173,6 +173,7 @@ namespace B100XTest
 
         public override async Task<bool> writeHolderParam(HolderParams param)
         {
+            verifyParamOK = verifyParamNG = false;
             verifyParam = param;
             txParamBuff = HolderParams.settingToBinary(param);
             sendParamReq = true;

@@ -132,16 +132,23 @@ namespace B100XTest
             return true;
         }
 
+        /// <summary>
+        /// The stirring for a temperature calibration turns the motor as cleaning does, without a
+        /// sampling run, so the probe's parameters can be written while it turns.
+        /// </summary>
         public bool startTemperatureAdjust()
         {
             if (!canStartMeasurement()) return false;
-            startRun(HolderStatus.TempAdjusting);
+            setHolderStatus(HolderStatus.TempAdjusting);
+            startCleaning();
             return true;
         }
 
         public void stopTemperatureAdjust()
         {
-            if (status == HolderStatus.TempAdjusting) endRun(HolderStatus.Ready);
+            if (status != HolderStatus.TempAdjusting) return;
+            stopCleaning();
+            setHolderStatus(HolderStatus.Ready);
         }
 
         /// <summary>

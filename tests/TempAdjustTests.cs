@@ -52,11 +52,17 @@ namespace B100XTest.Tests
             ProgramFixture.Pump(() => boxes == 1, 20);
             Assert.Equal(before[0], hp.ADm);
 
+            // Saved while the stirring turns, as a user calibrates.
+            buttons[0].PerformClick();
+            ProgramFixture.Pump(() => form.holderComms[0].curMotorRPM > 0, 10);
+            Assert.True(form.holderComms[0].curMotorRPM > 0);
             take(window, buttons, 100, 230, 410);
             buttons[5].PerformClick();
             ProgramFixture.Pump(() => boxes == 2, 20);
             Task<bool> read = form.holderComms[0].readHolderParam();
             ProgramFixture.Pump(() => read.IsCompleted, 20);
+            buttons[1].PerformClick();
+            Assert.Equal(Holder.HolderStatus.Ready, form.holders[0].status);
             closer.Stop();
             window.Dispose();
             form.Close();

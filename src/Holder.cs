@@ -103,10 +103,14 @@ namespace B100XTest
             return DOsat20 * (v - hp.Bw) / ((hp.Aw - hp.Bw) * f) * Params.hPA / 1013.0 + Params.DOAdjust;
         }
 
+        /// <summary>
+        /// No run starts on any channel while a calibration is going on: Form1.calibMode is one
+        /// value for all of them.
+        /// </summary>
         public bool canStartMeasurement()
         {
             return comm != null && comm.connectFlag && IsIdle() && status != HolderStatus.Disabled
-                && status != HolderStatus.NotFound && mainForm.CanStart();
+                && status != HolderStatus.NotFound && mainForm.CanStart() && Form1.calibMode == CalibMode.Normal;
         }
 
         public bool startMeasurement()
@@ -229,7 +233,7 @@ namespace B100XTest
             // A sampling start that no run asked for comes from the probe's button.
             if (comm.inSampling && IsIdle() && status != HolderStatus.Disabled)
             {
-                if (checkCondition()) startRun(HolderStatus.Measuring);
+                if (Form1.calibMode == CalibMode.Normal && checkCondition()) startRun(HolderStatus.Measuring);
                 else comm.stopSampling();
             }
 

@@ -104,14 +104,20 @@ namespace B100XTest.Tests
         [Fact]
         public void AirCalibrationTakesTheStableVoltageAsSpan()
         {
-            Form1 form = ReadyForm("7003", "7003 0 1427 480 4800\n");
+            // A second Bluetooth holder on channel 2, whose calibration may not start meanwhile.
+            B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
+            string[] ch2 = { row.holderPort2, row.holderName2, row.HolderDevAddress2 };
+            row.holderPort2 = "BTP2"; row.holderName2 = "0002"; row.HolderDevAddress2 = "7005";
+            Form1 form = ReadyForm("7003", "7003 0 1427 480 4800\n7005 0 1427 510 4800\n");
             try
             {
                 Holder holder = form.holders[0];
                 BLEDevice ble = (BLEDevice)form.holderComms[0];
                 short maxRpm = 0;
                 ble.recvedADValue += (s, e) => maxRpm = Math.Max(maxRpm, ble.curMotorRPM);
+                ProgramFixture.Pump(() => form.holders[1].canStartMeasurement(), 20);
                 Assert.True(holder.startCalibration(Holder.CalibMode.AirCalib));
+                Assert.False(form.holders[1].startCalibration(Holder.CalibMode.WaterCalib));
                 ProgramFixture.Pump(() => holder.status != Holder.HolderStatus.Calibrating, 15);
                 ProgramFixture.Pump(() => ble.verifyParamOK, 10);   // the probe write follows the file save
 
@@ -122,11 +128,14 @@ namespace B100XTest.Tests
                 Assert.True(ble.verifyParamOK);
                 string file = Path.Combine(Params.getFullPathOfHolderSettingFolder(false), Params.holderSettings[0].holderName + ".xml");
                 Assert.Contains("<Aw>480</Aw>", File.ReadAllText(file));
-                Assert.Contains("SPAN=480", File.ReadAllLines(LogFile.getFullPathOfProofLogFile()).Last().Replace(" ", ""));
+                Assert.Contains("AIR,OFFSET=0.00,SPAN=480", File.ReadAllLines(LogFile.getFullPathOfProofLogFile()).Last().Replace(" ", ""));
+                Assert.Equal(Holder.HolderStatus.Ready, form.holders[1].status);
             }
             finally
             {
                 Close(form);
+                row.holderPort2 = ch2[0]; row.holderName2 = ch2[1]; row.HolderDevAddress2 = ch2[2];
+                Params.publishUserSettings();
             }
         }
 

@@ -137,18 +137,44 @@ namespace B100XTest
             battLabels[ch].Text = "電池: " + holder.currentBatteryVolt.ToString("F0") + " mV";
         }
 
+        // The Excel cells that a measurement took at its start, per channel; null while none.
+        private class ExcelCells { public Point posi, tempPosi, chPosi, datePosi, clnPosi, namePosi; public byte d1d2; }
+        private ExcelCells[] excelCells = new ExcelCells[4];
+
         /// <summary>
-        /// Called by a holder when its measurement has ended with a result.
+        /// Called by a holder when a measurement starts. While a workbook is open the channel
+        /// takes its cells and its place in the recording order.
         /// </summary>
-        public void measurementEnded(int ch)
+        public void measurementStarted(int ch)
         {
             if (InvokeRequired)
             {
-                BeginInvoke((Action)(() => measurementEnded(ch)));
+                BeginInvoke((Action)(() => measurementStarted(ch)));
+                return;
+            }
+            if (!ExcelSettingForm.ExcelFileOpenFlag) return;
+            ExcelCells c = new ExcelCells();
+            excelSettingForm.GetExcelPosition(ch, out c.posi, out c.tempPosi, out c.chPosi, out c.datePosi, out c.d1d2, out c.clnPosi, out c.namePosi);
+            excelSettingForm.SetMesOrder(c.posi, c.namePosi, ch);
+            excelCells[ch] = c;
+        }
+
+        /// <summary>
+        /// Called by a holder when a measurement has ended, measured with a result or not. A
+        /// result goes to the cells taken at the start; either way the channel leaves the order.
+        /// </summary>
+        public void measurementEnded(int ch, bool measured)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((Action)(() => measurementEnded(ch, measured)));
                 return;
             }
             refreshChannel(ch);
-            sendResultToExcel(ch, holders[ch].resultDO, holders[ch].resultTemperature);
+            if (excelCells[ch] == null) return;
+            if (measured) sendResultToExcel(ch, holders[ch].resultDO, holders[ch].resultTemperature);
+            excelSettingForm.EraseMesOrder(ch);
+            excelCells[ch] = null;
         }
 
         /// <summary>
@@ -158,21 +184,17 @@ namespace B100XTest
         public void sendResultToExcel(int ch, double DO, double temp)
         {
             if (!ExcelSettingForm.ExcelFileOpenFlag) return;
-            Point posi, tempPosi, chPosi, datePosi, clnPosi, namePosi;
-            byte d1d2;
-            excelSettingForm.GetExcelPosition(ch, out posi, out tempPosi, out chPosi, out datePosi, out d1d2, out clnPosi, out namePosi);
-            excelSettingForm.SetMesOrder(posi, namePosi, ch);
+            ExcelCells c = excelCells[ch];
             // The chloride field is headed 塩化物イオン補正記録: it records whether the correction is on.
             double cln = Params.chlorideCorrect ? 1 : 0;
             // Worker N reads slot N-1, so channel ch goes through SetAllExcelData{ch+1}.
             switch (ch)
             {
-                case 0: excelSettingForm.SetAllExcelData1(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
-                case 1: excelSettingForm.SetAllExcelData2(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
-                case 2: excelSettingForm.SetAllExcelData3(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
-                case 3: excelSettingForm.SetAllExcelData4(ch, d1d2, posi, DO, datePosi, chPosi, tempPosi, temp, clnPosi, cln); break;
+                case 0: excelSettingForm.SetAllExcelData1(ch, c.d1d2, c.posi, DO, c.datePosi, c.chPosi, c.tempPosi, temp, c.clnPosi, cln); break;
+                case 1: excelSettingForm.SetAllExcelData2(ch, c.d1d2, c.posi, DO, c.datePosi, c.chPosi, c.tempPosi, temp, c.clnPosi, cln); break;
+                case 2: excelSettingForm.SetAllExcelData3(ch, c.d1d2, c.posi, DO, c.datePosi, c.chPosi, c.tempPosi, temp, c.clnPosi, cln); break;
+                case 3: excelSettingForm.SetAllExcelData4(ch, c.d1d2, c.posi, DO, c.datePosi, c.chPosi, c.tempPosi, temp, c.clnPosi, cln); break;
             }
-            excelSettingForm.EraseMesOrder(ch);
         }
 
         private void comm_recvedADValue(int ch)

@@ -209,6 +209,7 @@ namespace B100XTest
             else stableChecker.reset(Params.AtS, Params.AhS);
             startTime = DateTime.Now;
             setHolderStatus(runStatus);
+            if (runStatus == HolderStatus.Measuring) mainForm.measurementStarted(holderNo);
             if (comm.inSampling) return;
             if (!comm.recvParamOK) comm.recvParamReq = true;
             comm.startSamplingReq = true;
@@ -218,7 +219,9 @@ namespace B100XTest
         {
             comm.stopSampling();
             if (status == HolderStatus.Calibrating || status == HolderStatus.TempAdjusting) Form1.calibMode = CalibMode.Normal;
+            bool measuring = status == HolderStatus.Measuring;
             setHolderStatus(endStatus);
+            if (measuring) mainForm.measurementEnded(holderNo, endStatus == HolderStatus.Measured);
         }
 
         private void comm_recvedADValue(object sender, EventArgs e)
@@ -246,7 +249,6 @@ namespace B100XTest
                     resultTemperature = currentTemperature;
                     LogFile.addSensDataLog(holderNo, resultTemperature, resultDO, tempVolt, sensVolt);
                     endRun(HolderStatus.Measured);
-                    mainForm.measurementEnded(holderNo);
                 }
                 else if (stableChecker.stableNGFlag)
                 {

@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace B100XTest.Tests
@@ -79,6 +82,42 @@ namespace B100XTest.Tests
             }
             finally
             {
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void MeasurementTakesItsExcelCellAndOrderAtItsStart()
+        {
+            ExcelSettingForm.ExcelFileOpenFlag = true;
+            Form1 form = ReadyForm("7006", "7006 0 1427 510 4800\n7006 3 1427 505 4800 button\n");
+            try
+            {
+                Holder holder = form.holders[0];
+                Control orderCh = form.excelSettingForm.Controls.Find("tB_ch1", true)[0], orderCell = form.excelSettingForm.Controls.Find("tB_Cell1", true)[0];
+                ProgramFixture.Pump(() => orderCh.Text == "1", 10);
+                Assert.Equal(Holder.HolderStatus.Measuring, holder.status);
+                string cell = orderCell.Text.Trim();
+                ProgramFixture.Pump(() => orderCh.Text == "", 15);
+
+                Assert.Equal(Holder.HolderStatus.Measured, holder.status);
+                FieldInfo DO = typeof(ExcelSettingForm).GetField("excel_DO", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo posi = typeof(ExcelSettingForm).GetField("excel_do_posi", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(holder.resultDO, ((double[])DO.GetValue(form.excelSettingForm))[0]);
+                Point p = ((Point[])posi.GetValue(form.excelSettingForm))[0];
+                Assert.Equal(cell, (char)('A' + p.X - 1) + p.Y.ToString());
+
+                // A measurement that ends in Quit leaves the order too.
+                Assert.True(holder.startMeasurement());
+                ProgramFixture.Pump(() => orderCh.Text == "1", 5);
+                Assert.Equal("1", orderCh.Text);
+                holder.QuitExecution();
+                ProgramFixture.Pump(() => orderCh.Text == "", 5);
+                Assert.Equal("", orderCh.Text);
+            }
+            finally
+            {
+                ExcelSettingForm.ExcelFileOpenFlag = false;
                 Close(form);
             }
         }

@@ -47,30 +47,6 @@ namespace B100XTest.Tests
         }
 
         [Fact]
-        public void MeasuredResultIsHandedToTheExcelRecorderOfItsChannel()
-        {
-            Form1 form = new Form1();
-            form.Show();
-            try
-            {
-                ExcelSettingForm.ExcelFileOpenFlag = true;
-                form.holders[1].resultDO = 8.25;
-                form.holders[1].resultTemperature = 21.5;
-                form.measurementEnded(1);
-
-                FieldInfo DO = typeof(ExcelSettingForm).GetField("excel_DO", BindingFlags.NonPublic | BindingFlags.Instance);
-                FieldInfo temp = typeof(ExcelSettingForm).GetField("excel_Temp", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.Equal(new double[] { 0, 8.25, 0, 0 }, (double[])DO.GetValue(form.excelSettingForm));
-                Assert.Equal(new double[] { 0, 21.5, 0, 0 }, (double[])temp.GetValue(form.excelSettingForm));
-            }
-            finally
-            {
-                ExcelSettingForm.ExcelFileOpenFlag = false;
-                form.Close();
-            }
-        }
-
-        [Fact]
         public void AutosamplerWindowDisablesChannels2To4AndSavesItsPort()
         {
             Params.menuRestrict = 0;

@@ -16,7 +16,7 @@ namespace B100XTest
         private int contMeasCh;
         private GroupBox contMeasBox;
         private ComboBox contMeasChCombo;
-        private Button contMeasStartButton, contMeasStopButton, contMeasOpenButton, contMeasSearchButton;
+        private Button contMeasStartButton, contMeasStopButton, contMeasOpenButton, contMeasSaveButton, contMeasSearchButton;
         private NumericUpDown contMeasT0, contMeasT1;
         private Label contMeasRateLabel, contMeasErrorLabel;
         private PictureBox contMeasGraph;
@@ -36,6 +36,7 @@ namespace B100XTest
             contMeasStartButton = new Button { Name = "contMeasStartButton", Text = "開始", Location = new Point(84, 18), Size = new Size(64, 26) };
             contMeasStopButton = new Button { Name = "contMeasStopButton", Text = "停止", Location = new Point(152, 18), Size = new Size(64, 26), Enabled = false };
             contMeasOpenButton = new Button { Name = "contMeasOpenButton", Text = "開く", Location = new Point(220, 18), Size = new Size(64, 26) };
+            contMeasSaveButton = new Button { Name = "contMeasSaveButton", Text = "保存", Location = new Point(288, 18), Size = new Size(34, 26) };
             contMeasT0 = new NumericUpDown { Name = "contMeasT0", Location = new Point(50, 54), Size = new Size(70, 24), Maximum = uptake.sampleData2.Length, Value = uptake.T0 };
             contMeasT1 = new NumericUpDown { Name = "contMeasT1", Location = new Point(170, 54), Size = new Size(70, 24), Maximum = uptake.sampleData2.Length, Value = uptake.T1 };
             contMeasSearchButton = new Button { Name = "contMeasSearchButton", Text = "T0検索", Location = new Point(248, 52), Size = new Size(64, 26) };
@@ -44,13 +45,14 @@ namespace B100XTest
             // graphPaint parses the Tag as an integer.
             contMeasGraph = new PictureBox { Name = "contMeasGraph", Location = new Point(326, 16), Size = new Size(426, 186), BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Tag = "0" };
             contMeasBox.Controls.AddRange(new Control[] {
-                contMeasChCombo, contMeasStartButton, contMeasStopButton, contMeasOpenButton,
+                contMeasChCombo, contMeasStartButton, contMeasStopButton, contMeasOpenButton, contMeasSaveButton,
                 new Label { Text = "T0[s]", Location = new Point(8, 56), Size = new Size(42, 20) }, contMeasT0,
                 new Label { Text = "T1[s]", Location = new Point(128, 56), Size = new Size(42, 20) }, contMeasT1,
                 contMeasSearchButton, contMeasRateLabel, contMeasErrorLabel, contMeasGraph });
             contMeasStartButton.Click += (s, e) => contMeasStart();
             contMeasStopButton.Click += (s, e) => contMeasStop();
             contMeasOpenButton.Click += contMeasOpenButton_Click;
+            contMeasSaveButton.Click += contMeasSaveButton_Click;
             contMeasSearchButton.Click += contMeasSearchButton_Click;
             contMeasT0.ValueChanged += (s, e) => contMeasShow();
             contMeasT1.ValueChanged += (s, e) => contMeasShow();
@@ -69,7 +71,7 @@ namespace B100XTest
             }
             contMeasCh = ch;
             uptake.start();
-            contMeasStartButton.Enabled = contMeasOpenButton.Enabled = contMeasChCombo.Enabled = false;
+            contMeasStartButton.Enabled = contMeasOpenButton.Enabled = contMeasSaveButton.Enabled = contMeasChCombo.Enabled = false;
             contMeasStopButton.Enabled = true;
             contMeasShow();
         }
@@ -82,9 +84,8 @@ namespace B100XTest
         {
             uptake.stop();
             holders[contMeasCh].stopContinuous();
-            if (uptake.LogReq && Params.autoSaveFlag)
-                uptake.WriteToFile(Path.Combine(Params.getFullPathOfSpecimenDataFile(), Path.GetFileName(uptake.LogFileName)));
-            contMeasStartButton.Enabled = contMeasOpenButton.Enabled = contMeasChCombo.Enabled = true;
+            if (uptake.LogReq && Params.autoSaveFlag) contMeasWriteToDataFolder();
+            contMeasStartButton.Enabled = contMeasOpenButton.Enabled = contMeasSaveButton.Enabled = contMeasChCombo.Enabled = true;
             contMeasStopButton.Enabled = false;
             contMeasShow();
         }
@@ -152,6 +153,21 @@ namespace B100XTest
                 uptake.ReadFromFile(dlg.FileName);
             }
             contMeasSetWindow(uptake.T0, uptake.T1);
+        }
+
+        /// <summary>
+        /// Writes the run that is shown: one that was opened or saved goes back to its file with
+        /// the T0 / T1 now set, a stopped run not yet saved goes to the data folder.
+        /// </summary>
+        private void contMeasSaveButton_Click(object sender, EventArgs e)
+        {
+            if (uptake.LogReq && uptake.logFileNameSave == "") contMeasWriteToDataFolder();
+            else uptake.WriteToFile();
+        }
+
+        private void contMeasWriteToDataFolder()
+        {
+            uptake.WriteToFile(Path.Combine(Params.getFullPathOfSpecimenDataFile(), Path.GetFileName(uptake.LogFileName)));
         }
 
         private void contMeasSetWindow(int t0, int t1)

@@ -152,7 +152,7 @@ namespace B100XTest
         {
             if (status != HolderStatus.TempAdjusting) return;
             stopCleaning();
-            setHolderStatus(HolderStatus.Ready);
+            endRun(HolderStatus.Ready);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -76,6 +77,24 @@ namespace B100XTest.Tests
                 Find<NumericUpDown>(form, "contMeasT0").Value = 10;
                 Find<NumericUpDown>(form, "contMeasT1").Value = 5;
                 Assert.StartsWith("酸素消費速度: ---", Find<Label>(form, "contMeasRateLabel").Text);
+
+                // The saved run, opened as 開く does, is saved again with a new window and its own date.
+                string[] header = File.ReadAllLines(saved[0])[0].Split(',');
+                UptakeRateCalculator uptake = (UptakeRateCalculator)typeof(Form1).GetField("uptake", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                uptake.ReadFromFile(saved[0]);
+                Find<NumericUpDown>(form, "contMeasT0").Value = 20;
+                Find<NumericUpDown>(form, "contMeasT1").Value = 100;
+                Find<Button>(form, "contMeasSaveButton").PerformClick();
+                string[] resaved = File.ReadAllLines(saved[0])[0].Split(',');
+                Assert.Equal(new[] { header[0], "00:20", "01:40" }, new[] { resaved[0], resaved[2], resaved[3] });
+
+                // With auto save off, a stopped run is saved by 保存 only.
+                Params.autoSaveFlag = false;
+                Find<Button>(form, "contMeasStartButton").PerformClick();
+                Find<Button>(form, "contMeasStopButton").PerformClick();
+                Assert.Single(Directory.GetFiles(dir, "S*.csv"));
+                Find<Button>(form, "contMeasSaveButton").PerformClick();
+                Assert.Equal(2, Directory.GetFiles(dir, "S*.csv").Length);
             }
             finally
             {

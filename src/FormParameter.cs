@@ -403,10 +403,10 @@ namespace B100XTest
         uptakeDispPressure = int.Parse(fields[1]);
         uptakeDateTime = fields[0];
 
-        // Parses the mm:ss header fields back to seconds. This expects two-digit minutes at
-        // positions 0..1 and seconds at 3..4.
-        T0 = int.Parse(fields[2].Substring(0, 2)) * 60 + int.Parse(fields[2].Substring(3, 2));
-        T1 = int.Parse(fields[3].Substring(0, 2)) * 60 + int.Parse(fields[3].Substring(3, 2));
+        // Parses the mm:ss header fields back to seconds. The minutes are all the digits before
+        // the colon, so a window end at 100 minutes or later reads back whole.
+        T0 = int.Parse(fields[2].Split(':')[0]) * 60 + int.Parse(fields[2].Split(':')[1]);
+        T1 = int.Parse(fields[3].Split(':')[0]) * 60 + int.Parse(fields[3].Split(':')[1]);
         int d = int.Parse(fields[4]);
 
         while (!file.EndOfData && (sampleNum2 < sampleData2.Length))

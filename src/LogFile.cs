@@ -232,8 +232,8 @@ namespace B100XTest
                 if (!Directory.Exists(stDir))
                     Directory.CreateDirectory(stDir);
 
-                // The probe name uses the current second; a real backup for CH.2 begun in the same
-                // second would share the name and be deleted.
+                // The probe name uses the current second, so a real backup for CH.2 begun in the
+                // same second shares the name; such a file is appended nothing and kept.
                 DateTime today = DateTime.Now;
 
                 // A fixed channel value is used, so the probe file has the same
@@ -243,6 +243,7 @@ namespace B100XTest
 
                 //ファイルへの書き込み
                 StreamWriter sw;
+                bool existed = File.Exists(stPath);
 
                 sw = File.AppendText(stPath);
 
@@ -251,7 +252,7 @@ namespace B100XTest
 
                 // The probe file is deleted straight after creation, so only the ability to create
                 // and delete is tested and no empty history file is left behind.
-                File.Delete(stPath);
+                if (!existed) File.Delete(stPath);
 
                 return true;
             }

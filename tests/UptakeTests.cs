@@ -107,9 +107,10 @@ namespace B100XTest.Tests
         [Fact]
         public void SavedRunReadsBackWithItsWindowAndRate()
         {
-            UptakeRateCalculator run = new UptakeRateCalculator { T0 = 10, T1 = 70 };
+            // The window ends past 100 minutes, so the header holds a three-digit minute.
+            UptakeRateCalculator run = new UptakeRateCalculator { T0 = 10, T1 = 6070 };
             run.start();
-            for (; run.sampleNum2 < 95; run.sampleNum2++)
+            for (; run.sampleNum2 < 6095; run.sampleNum2++)
             {
                 run.sampleData2[run.sampleNum2] = 8.0 - 0.02 * run.sampleNum2;
                 run.sampleDataTemp2[run.sampleNum2] = 20.0;
@@ -126,8 +127,8 @@ namespace B100XTest.Tests
 
                 Assert.True(read.Done);
                 Assert.Equal(10, read.T0);
-                Assert.Equal(70, read.T1);
-                Assert.Equal(100, read.sampleNum2);
+                Assert.Equal(6070, read.T1);
+                Assert.Equal(6100, read.sampleNum2);
                 Assert.Equal(72.0, run.uptakeRate, 6);
                 Assert.Equal(run.uptakeRate, read.uptakeRate, 6);
             }

@@ -115,7 +115,7 @@ namespace B100XTest
         public static B100XSettings.HolderSettingsRow settingToRow(HolderParams holderParam)
         {
             // The row is created from the shared table but not added to it; the caller must add
-            // it. holderName, holderVersion and holderType are not stored in the row.
+            // it. holderVersion and holderType are not stored in the row.
             B100XSettings.HolderSettingsRow row = Params.settingsDataSet.HolderSettings.NewHolderSettingsRow();
 
             row.Aw = holderParam.Aw;
@@ -134,6 +134,7 @@ namespace B100XTest
             row.膜液使用開始日時 = holderParam.sensUseDate;
             row.センサメンテ日時 = holderParam.sensMaintDate;
             row.Date = holderParam.changedDate;
+            row.HolderName = holderParam.holderName;
             row.HolderID = holderParam.holderID;
             return row;
         }

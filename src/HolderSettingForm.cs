@@ -131,9 +131,10 @@ namespace B100XTest
 
 		/// <summary>
 		/// Copies the text boxes into the row with this holder name, creating and adding the row if
-		/// none exists. The new row is added to the table only after every field parses.
+		/// none exists. The new row is added to the table only after every field parses. Returns
+		/// false when a field does not parse.
 		/// </summary>
-		public void getSettingsFromForm(string holderName)
+		public bool getSettingsFromForm(string holderName)
 		{
 			bool flag = false;
 			B100XSettings.HolderSettingsDataTable hTbl = Params.settingsDataSet.HolderSettings;
@@ -172,7 +173,9 @@ namespace B100XTest
 				// A parse failure stops at the first bad field. Fields assigned before it stay
 				// changed on an existing row, and a new row is never added.
 				MessageBox.Show(ex.Message);
+				return false;
 			}
+			return true;
 		}
 
 		/// <summary>
@@ -230,9 +233,10 @@ namespace B100XTest
 
 		private void button2_Click(object sender, EventArgs e)
 		{
+			// A field that does not parse keeps the dialog open.
 			if (this.activeHolderName != "")
 			{
-				this.getSettingsFromForm(this.activeHolderName);
+				if (!this.getSettingsFromForm(this.activeHolderName)) this.DialogResult = DialogResult.None;
 			}
 		}
 
@@ -279,9 +283,14 @@ namespace B100XTest
 			titleSave = this.Text;
 			this.Text = titleSave + " --- ﾌﾟﾛｰﾌﾞへ書込中";
 			Cursor.Current = Cursors.WaitCursor;
-			getSettingsFromForm(activeHolderName);
+			if (!getSettingsFromForm(activeHolderName))
+			{
+				Cursor.Current = Cursors.Default;
+				this.Text = titleSave;
+				return;
+			}
       // The form values are saved to the table first, so the row converted here holds what is on
-      // screen.
+      // screen; a field that does not parse writes nothing to the probe.
       HolderParams setting = HolderParams.rowToSetting(activeRow);
 			mainForm.holderComms[activeCH].writeHolderParam(setting);
 			// The counter is reset and the timer is toggled off and on, so a second click restarts

@@ -999,9 +999,9 @@ namespace B100XTest
 
             // 値のチェック
             Boolean err = false;
-            // Out-of-range calibration values reset the holder to defaults for its type, save it,
-            // and end the process. This means the corrected file only takes effect on the next
-            // start.
+            // Out-of-range calibration values reset the holder to defaults for its type, save them
+            // under its own name and ID, and end the process. This means the corrected file only
+            // takes effect on the next start.
             if (row == null)
             {
                 err = true;
@@ -1015,8 +1015,8 @@ namespace B100XTest
                  || (row.BH < -99.9) || (row.BH > 99.9)
                  || (row.Bwt < -99.9) || (row.Bwt > 99.9)
                  || (row.MV < 5) || (row.MV > 200)
-                ||(row.電池基準電圧 != 5.0)
-                ||(row.補正係数 != 1.0)
+                ||(!row.Is電池基準電圧Null() && row.電池基準電圧 != 5.0)
+                ||(!row.Is補正係数Null() && row.補正係数 != 1.0)
                 )
             {
                 err = true;
@@ -1027,18 +1027,26 @@ namespace B100XTest
                 {
                     case 0:
                         holderSettings[0].SetInitValue(holderType);
+                        holderSettings[0].holderID = (row == null) ? holderID : row.HolderID;
+                        holderSettings[0].holderName = holderName;
                         saveHolderSettingToFile(0);
                         break;
                     case 1:
                         holderSettings[1].SetInitValue(holderType);
+                        holderSettings[1].holderID = (row == null) ? holderID : row.HolderID;
+                        holderSettings[1].holderName = holderName;
                         saveHolderSettingToFile(1);
                         break;
                     case 2:
                         holderSettings[2].SetInitValue(holderType);
+                        holderSettings[2].holderID = (row == null) ? holderID : row.HolderID;
+                        holderSettings[2].holderName = holderName;
                         saveHolderSettingToFile(2);
                         break;
                     case 3:
                         holderSettings[3].SetInitValue(holderType);
+                        holderSettings[3].holderID = (row == null) ? holderID : row.HolderID;
+                        holderSettings[3].holderName = holderName;
                         saveHolderSettingToFile(3);
                         break;
                 }

@@ -58,6 +58,61 @@ namespace B100XTest.Tests
         }
 
         [Fact]
+        public void AFieldThatDoesNotParseWritesNothingAndKeepsTheDialogOpen()
+        {
+            Form1 form = FormWithBluetoothHolder();
+            HolderSettingForm window = new HolderSettingForm(form);
+            window.Show();
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { messages.Add(f.Text); f.Close(); }
+            };
+            closer.Start();
+            Find<ComboBox>(window, "holderNameComboBox").SelectedIndex = 0;
+            Find<TextBox>(window, "AwTextBox").Text = "abc";
+
+            Find<Button>(window, "button2").PerformClick();
+            Pump(() => messages.Count == 1);
+            ProgramFixture.Pump(() => messages.Count > 1, 3);
+            string[] afterWrite = messages.ToArray();
+            Find<Button>(window, "OKButton").PerformClick();
+            DialogResult result = window.DialogResult;
+            closer.Stop();
+            window.Dispose();
+            form.Close();
+
+            Assert.Equal(new[] { "" }, afterWrite);   // the parse error, and no write result
+            Assert.Equal(DialogResult.None, result);
+        }
+
+        [Fact]
+        public void HolderFileWithoutOptionalColumnsLoadsAndItsNameSurvivesARow()
+        {
+            B100XSettings.HolderSettingsRow file = Params.settingsDataSet.HolderSettings.NewHolderSettingsRow();
+            file.HolderName = "0009"; file.HolderID = "";
+            file.Aw = 480; file.Bw = 0; file.ADm = 226.4; file.AL = file.AH = 1; file.BL = file.BH = file.Bwt = 0; file.MV = 25;
+            Params.settingsDataSet.HolderSettings.AddHolderSettingsRow(file);
+            B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
+            string[] ch2 = { row.holderPort2, row.holderName2 };
+            row.holderPort2 = ""; row.holderName2 = "0009";
+            try
+            {
+                Params.publishUserSettings();
+                Assert.Equal(480, Params.holderSettings[1].Aw);
+                Assert.Equal(5, Params.holderSettings[1].motorBaseVolt);
+                Assert.Equal("0009", HolderParams.rowToSetting(HolderParams.settingToRow(Params.holderSettings[1])).holderName);
+            }
+            finally
+            {
+                Params.settingsDataSet.HolderSettings.Rows.Remove(file);
+                row.holderPort2 = ch2[0]; row.holderName2 = ch2[1];
+                Params.publishUserSettings();
+            }
+        }
+
+        [Fact]
         public void AmplifierRangeRequestShowsTheProbesReply()
         {
             Form1 form = FormWithBluetoothHolder();

@@ -296,9 +296,9 @@ namespace B100XTest
                                 if (commPort.IsOpen) commPort.Close();
                                 if (stopReq) goto Func_Exit;
 
-                                // The check is ==, not >=, so commErrorFlag is raised once, at the
-                                // moment the count reaches the limit.
-                                if (++commErrorCnt == COMM_RETRY_CNT) commErrorFlag = true;
+                                // The count starts at the limit, so a failed connect raises
+                                // commErrorFlag until a connect succeeds.
+                                if (++commErrorCnt >= COMM_RETRY_CNT) commErrorFlag = true;
                                 
                                 commErrorFlag2 = true;
                                 await Task.Delay(500);
@@ -315,7 +315,7 @@ namespace B100XTest
                             if (commPort.IsOpen) commPort.Close();
                             if (stopReq) goto Func_Exit;
 
-                            if (++commErrorCnt == COMM_RETRY_CNT) commErrorFlag = true;
+                            if (++commErrorCnt >= COMM_RETRY_CNT) commErrorFlag = true;
                             
                             commErrorFlag2 = true;
                             await Task.Delay(1000);
@@ -376,16 +376,19 @@ namespace B100XTest
                         else if ( stopSamplingReq || stopCleaningReq)
                         {
                             // The motor is stopped before the LED is switched off. A failure keeps
-                            // the stop request set, so the next loop pass tries again.
-                            if (await stopMotor() == false && !stopReq) { continue; }
+                            // the stop request set, so the next loop pass tries again. A comm error
+                            // seen during the run is kept for the LED and does not refuse the stop.
+                            bool errSeen = commErrorFlag2;
+                            commErrorFlag2 = false;
+                            if (await stopMotor() == false && !stopReq) { commErrorFlag2 = errSeen; continue; }
                             byte[] cmdBuff = new byte[2];
                             cmdBuff[0] = CMD_LED;
                             // The end-of-run LED state depends on whether a comm error was seen
                             // during the run.
-                            if ( commErrorFlag2 ) cmdBuff[1] = 0x03;
+                            if ( errSeen ) cmdBuff[1] = 0x03;
                             else                   cmdBuff[1] = 0x02;
 
-                            if (!await sendCmndAndWaitResponse(cmdBuff, 2)) { continue; }
+                            if (!await sendCmndAndWaitResponse(cmdBuff, 2)) { commErrorFlag2 = errSeen; continue; }
                             inSampling      = false;
                             inCleaning      = false;
                             stopSamplingReq = false;
@@ -908,9 +911,9 @@ namespace B100XTest
 
             // The length byte counts only the payload: a complete frame is STX, length, payload,
             // ETX and checksum, so it is len + 4 bytes long. A length above 124 can never complete
-            // inside the 128-byte buffer, because bytes past the end are dropped and rxPktLen
-            // stops growing.
+            // inside the 128-byte buffer, so such a frame is dropped and the next STX is awaited.
             int len = (int)rxPktBuff[1];
+            if (len + 4 > rxPktBuff.Length) { rxPktLen = 0; return; }
             if (rxPktLen < len + 4) return;
 
             // The checksum starts at 0xAA and XORs every byte from STX through ETX. This is the

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Xunit;
 
 namespace B100XTest.Tests
@@ -33,6 +34,33 @@ namespace B100XTest.Tests
                 row.holderPort2 = "";
                 row.holderName2 = "";
                 row.HolderDevAddress2 = "";
+            }
+        }
+
+        [Fact]
+        public void SerialHolderThatCannotConnectRaisesTheCommErrorAndItsParserSkipsAnOversizedFrame()
+        {
+            B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
+            row.holderPort3 = "COM9";
+            row.holderName3 = "0003";
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("123456789012", "123456789012 0 1427 510 4800\n");
+            try
+            {
+                HolderComm comm = form.holderComms[2];
+                ProgramFixture.Pump(() => comm.commErrorFlag2, 5);
+                Assert.True(comm.commErrorFlag);
+
+                // A length byte of 200 cannot fit the buffer: the frame is dropped, and a lone ACK
+                // after it is taken again.
+                MethodInfo procRxData = typeof(HolderComm).GetMethod("procRxData", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (byte c in new byte[] { HolderComm.STX_CODE, 200, 0x41, 0x42, HolderComm.ACK_CODE }) procRxData.Invoke(comm, new object[] { c });
+                Assert.True(comm.rxACK);
+            }
+            finally
+            {
+                form.Close();
+                row.holderPort3 = "";
+                row.holderName3 = "";
             }
         }
     }

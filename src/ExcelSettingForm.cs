@@ -1659,12 +1659,12 @@ namespace B100XTest
                     xlSheets = xlBook.Worksheets;
                     xlSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlSheets[1];
                     xlApp.Visible = true;
-                    // These lines assign the arrays themselves, not copies. After this the write
-                    // and start arrays are the same objects for these four fields.
-                    Zwrite_posi_data = Zstart_posi_data;
-                    Zwrite_posi_temp = Zstart_posi_temp;
-                    Zwrite_posi_ch = Zstart_posi_ch;
-                    Zwrite_posi_datetime = Zstart_posi_datetime;
+                    // The write positions restart from copies of the start positions, so advancing
+                    // them does not move the configured start cells.
+                    Zwrite_posi_data = (Point[])Zstart_posi_data.Clone();
+                    Zwrite_posi_temp = (Point[])Zstart_posi_temp.Clone();
+                    Zwrite_posi_ch = (Point[])Zstart_posi_ch.Clone();
+                    Zwrite_posi_datetime = (Point[])Zstart_posi_datetime.Clone();
 
                   }
             }
@@ -1750,11 +1750,13 @@ namespace B100XTest
                 Cells = xlSheet.Cells;
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
                 string locktest = (string)tCell.Text.ToString();
-                // Existing content is never overwritten. The early return also skips the two
-                // releases below.
+                // Existing content is never overwritten; the two references are released before
+                // the early return too.
                 if (locktest != "")
                 {
                     Form1.exceldia.CellErr_Flag = true;
+                    Marshal.ReleaseComObject(tCell);
+                    Marshal.ReleaseComObject(Cells);
                     return;
                 }
 
@@ -1982,6 +1984,7 @@ namespace B100XTest
         /// </summary>
         public void SetAllExcelData1(int ch, byte D1D2, Point do_posi, double DO, Point dt_posi, Point ch_posi, Point tmp_posi, double Temp, Point cln_posi, double Cln)
         {
+            while ((backgroundWorker4.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             excel_ch[ch] = ch;
             excel_D1D2[ch] = D1D2;
             excel_do_posi[ch] = do_posi;
@@ -1992,7 +1995,6 @@ namespace B100XTest
             excel_Temp[ch] = Temp;
             excel_cln_posi[ch] = cln_posi;
             excel_Cln[ch] = Cln;
-            while ((backgroundWorker4.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             backgroundWorker4.RunWorkerAsync();
         }
 
@@ -2001,6 +2003,7 @@ namespace B100XTest
         /// </summary>
         public void SetAllExcelData2(int ch, byte D1D2, Point do_posi, double DO, Point dt_posi, Point ch_posi, Point tmp_posi, double Temp, Point cln_posi, double Cln)
         {
+            while ((backgroundWorker5.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             excel_ch[ch] = ch;
             excel_D1D2[ch] = D1D2;
             excel_do_posi[ch] = do_posi;
@@ -2011,7 +2014,6 @@ namespace B100XTest
             excel_Temp[ch] = Temp;
             excel_cln_posi[ch] = cln_posi;
             excel_Cln[ch] = Cln;
-            while ((backgroundWorker5.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             backgroundWorker5.RunWorkerAsync();
         }
 
@@ -2020,6 +2022,7 @@ namespace B100XTest
         /// </summary>
         public void SetAllExcelData3(int ch, byte D1D2, Point do_posi, double DO, Point dt_posi, Point ch_posi, Point tmp_posi, double Temp, Point cln_posi, double Cln)
         {
+            while ((backgroundWorker6.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             excel_ch[ch] = ch;
             excel_D1D2[ch] = D1D2;
             excel_do_posi[ch] = do_posi;
@@ -2030,7 +2033,6 @@ namespace B100XTest
             excel_Temp[ch] = Temp;
             excel_cln_posi[ch] = cln_posi;
             excel_Cln[ch] = Cln;
-            while ((backgroundWorker6.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             backgroundWorker6.RunWorkerAsync();
         }
 
@@ -2039,6 +2041,7 @@ namespace B100XTest
         /// </summary>
         public void SetAllExcelData4(int ch, byte D1D2, Point do_posi, double DO, Point dt_posi, Point ch_posi, Point tmp_posi, double Temp, Point cln_posi, double Cln)
         {
+            while ((backgroundWorker7.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             excel_ch[ch] = ch;
             excel_D1D2[ch] = D1D2;
             excel_do_posi[ch] = do_posi;
@@ -2049,7 +2052,6 @@ namespace B100XTest
             excel_Temp[ch] = Temp;
             excel_cln_posi[ch] = cln_posi;
             excel_Cln[ch] = Cln;
-            while ((backgroundWorker7.IsBusy) || (backgroundWorker8.IsBusy)) Application.DoEvents();
             backgroundWorker7.RunWorkerAsync();
         }
 
@@ -3323,13 +3325,14 @@ namespace B100XTest
                 {
                     // For a negative interval the read goes backward from the start toward row or
                     // column 1. With dy = 5, rows 1..5 are read, DO_STR[0] is row 5 and DO_STR[4]
-                    // is row 1.
+                    // is row 1. At most 1000 cells ending at the start are read, and the range is
+                    // indexed from its own first cell.
                     if (Ydir[Wselect_d1d2])
                     {
                         if (dx > 1000)
                         {
                             j = 1000;
-                            k = dx - 1000;
+                            k = dx - 999;
                         }
                         else
                         {
@@ -3345,7 +3348,7 @@ namespace B100XTest
                         if (dy > 1000)
                         {
                             j = 1000;
-                            k = dy - 1000;
+                            k = dy - 999;
                         }
                         else
                         {
@@ -3368,13 +3371,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (gg[1, dx - i] == null)
+                            if (gg[1, j - i] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[1, dx - i].ToString();
+                                DO_STR[i] = gg[1, j - i].ToString();
                             }
                         }
                     }
@@ -3387,13 +3390,13 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (gg[dy - i, 1] == null)
+                            if (gg[j - i, 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[dy - i, 1].ToString();
+                                DO_STR[i] = gg[j - i, 1].ToString();
                             }
                         }
                     }
@@ -3451,7 +3454,7 @@ namespace B100XTest
                         if (nx > 1000)
                         {
                             j = 1000;
-                            rj = nx - 1000;
+                            rj = nx - 999;
                         }
                         else
                         {
@@ -3467,7 +3470,7 @@ namespace B100XTest
                         if (ny > 1000)
                         {
                             j = 1000;
-                            k = ny - 1000;
+                            k = ny - 999;
                         }
                         else
                         {
@@ -3488,13 +3491,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (tt[1, nx - i] == null)
+                            if (tt[1, j - i] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = tt[1, nx - i].ToString();
+                                NAME_STR[i] = tt[1, j - i].ToString();
                             }
                         }
                     }
@@ -3507,14 +3510,14 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (tt[ny - i, 1] == null)
+                            if (tt[j - i, 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
 
-                                NAME_STR[i] = tt[ny - i, 1].ToString();
+                                NAME_STR[i] = tt[j - i, 1].ToString();
                             }
                         }
                     }

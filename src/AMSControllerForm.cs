@@ -378,7 +378,9 @@ namespace B100XTest
 
             waitResp = true;
 
-            serialPort1.Write(cmnd + "\r\n");
+            // With no open port nothing is written, and the command times out like an unanswered
+            // one.
+            if (serialPort1.IsOpen) serialPort1.Write(cmnd + "\r\n");
 
             // Toggling Enabled restarts the 3000 ms timeout from now.
             ComTimeoutTimer.Enabled = false;
@@ -446,8 +448,13 @@ namespace B100XTest
                 calibFlag = false;
                 mainForm.holders[0].QuitExecution();
 
+                // The steps no longer run, so a step command still outstanding is dropped here
+                // once its OK, NG or timeout has come.
+                if (waitResp && (!stopping) && (recvOK || recvNG || comTimeout)) waitResp = false;
+
                 // EM is sent only while the unit reports OR, XP, XW or XD. In any other state the
-                // stop just resets local state and clears stopReq once nothing is outstanding.
+                // stop just resets local state and clears stopReq once nothing is outstanding,
+                // and a close asked for with it goes ahead then.
                 if ((rxStat == "OR") || (rxStat == "XP") || (rxStat == "XW") || (rxStat == "XD"))
                 {
                     if ((!waitResp) && (!waitStatResp) && (!stopping))
@@ -474,7 +481,11 @@ namespace B100XTest
                         waitResp = false;
                     }
                 }
-                else if ((!waitResp) && (!waitStatResp)) stopReq = false;
+                else if ((!waitResp) && (!waitStatResp))
+                {
+                    stopReq = false;
+                    if (exitReq) Close();
+                }
             }
 
 
@@ -1300,6 +1311,8 @@ namespace B100XTest
             {
                 setting.portName = asd.getData();
             }
+            // A form shown with ShowDialog is not disposed when it closes.
+            asd.Dispose();
 
         }
     }

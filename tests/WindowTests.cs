@@ -88,5 +88,41 @@ namespace B100XTest.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void AutosamplerWithoutAPortHomesIntoATimeoutAndClosesWhenStopped()
+        {
+            Params.menuRestrict = 0;
+            Form1 form = new Form1();
+            form.Show();
+            File.Delete(Path.Combine(Path.GetDirectoryName(Params.getFullPathOfUserSetting()), "AMSSetting.xml"));
+            Timer yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+            };
+            try
+            {
+                ClickMenu(form, "measureMenuItem", "autoMeasMenuItem");
+                AMSControllerForm ams = form.AMSController;
+                ((Button)ams.Controls.Find("calibButton", true)[0]).PerformClick();
+                ProgramFixture.Pump(() => false, 1);
+                Assert.Equal(AMSControllerForm.AMSStatus.Calibrating, ams.status);
+
+                // Closing during the homing asks first; the unit reports no move, so no EM is due
+                // and the window closes once the homing command has timed out.
+                yes.Start();
+                ((Button)ams.Controls.Find("closeButton", true)[0]).PerformClick();
+                ProgramFixture.Pump(() => form.AMSController == null, 10);
+                Assert.Null(form.AMSController);
+                Assert.Equal(AMSControllerForm.AMSStatus.EMGStopped, ams.status);
+            }
+            finally
+            {
+                yes.Dispose();
+                form.Close();
+            }
+        }
     }
 }

@@ -296,8 +296,8 @@ namespace B100XTest
                                 if (commPort.IsOpen) commPort.Close();
                                 if (stopReq) goto Func_Exit;
 
-                                // The count starts at the limit, so a failed connect raises
-                                // commErrorFlag until a connect succeeds.
+                                // Every failed connect at or past the limit raises commErrorFlag;
+                                // the count starts at the limit, so the first one does too.
                                 if (++commErrorCnt >= COMM_RETRY_CNT) commErrorFlag = true;
                                 
                                 commErrorFlag2 = true;

@@ -60,7 +60,7 @@ namespace B100XTest.Tests
         [Fact]
         public void AFieldThatDoesNotParseWritesNothingAndKeepsTheDialogOpen()
         {
-            Form1 form = FormWithBluetoothHolder();
+            Form1 form = ProgramFixture.FormWithBluetoothHolder("4662", "4662 0 500 600 3700\n");
             HolderSettingForm window = new HolderSettingForm(form);
             window.Show();
             List<string> messages = new List<string>();

@@ -27,6 +27,18 @@ namespace B100XTest.Tests
             return (T)parent.Controls.Find(name, true).First();
         }
 
+        // Closes each message box as it opens and records its caption.
+        private static System.Windows.Forms.Timer CloseMessageBoxes(List<string> captions)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { captions.Add(f.Text); f.Close(); }
+            };
+            closer.Start();
+            return closer;
+        }
+
         [Fact]
         public void ProbeWriteIsReadBackIntoTheForm()
         {
@@ -34,12 +46,7 @@ namespace B100XTest.Tests
             HolderSettingForm window = new HolderSettingForm(form);
             window.Show();
             List<string> captions = new List<string>();
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { captions.Add(f.Text); f.Close(); }
-            };
-            closer.Start();
+            System.Windows.Forms.Timer closer = CloseMessageBoxes(captions);
             Find<ComboBox>(window, "holderNameComboBox").SelectedIndex = 0;
             TextBox aw = Find<TextBox>(window, "AwTextBox");
 
@@ -64,12 +71,7 @@ namespace B100XTest.Tests
             HolderSettingForm window = new HolderSettingForm(form);
             window.Show();
             List<string> messages = new List<string>();
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { messages.Add(f.Text); f.Close(); }
-            };
-            closer.Start();
+            System.Windows.Forms.Timer closer = CloseMessageBoxes(messages);
             Find<ComboBox>(window, "holderNameComboBox").SelectedIndex = 0;
             Find<TextBox>(window, "AwTextBox").Text = "abc";
 

@@ -68,10 +68,10 @@ namespace B100XTest
             }
 
 
-            setColorLabel(colorLabel1, (int)row.HolderColorNo1);
-            setColorLabel(colorLabel2, (int)row.HolderColorNo2);
-            setColorLabel(colorLabel3, (int)row.HolderColorNo3);
-            setColorLabel(colorLabel4, (int)row.HolderColorNo4);
+            setColorLabel(colorLabel1, row.HolderColorNo1);
+            setColorLabel(colorLabel2, row.HolderColorNo2);
+            setColorLabel(colorLabel3, row.HolderColorNo3);
+            setColorLabel(colorLabel4, row.HolderColorNo4);
 
             this.dataPathTextBox.Text = row.DataPath; 
 

@@ -45,8 +45,8 @@ namespace B100XTest
         {
             B100XSettings.UserSettingsRow row = Params.settingsDataSet.UserSettings[0];
 
-            string aPath = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-            string bPath = "";
+            string localAppDataPath = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
+            string bestPath = "";
             if (row.D2測定間隔チェック) this.D2PeriodCheckBox.Checked = true; else this.D2PeriodCheckBox.Checked = false;
             if (row.塩化物イオン補正有無) this.holderClnCheckBox.Checked = true; else this.holderClnCheckBox.Checked = false;
             if (row.膜液交換時期チェック) this.sensLifeCheckBox.Checked = true; else this.sensLifeCheckBox.Checked = false;
@@ -83,15 +83,15 @@ namespace B100XTest
                 this.settingPathTextBox.Text = B100XTest.Properties.Settings.Default.SettingFilePath;
             }
             // 指定された場所にXMLが存在していなければローカルアプリケーションデータ内の設定ファイルの場所を確認
-            else if (Directory.Exists(System.IO.Path.Combine(aPath,"calsavik")))
+            else if (Directory.Exists(System.IO.Path.Combine(localAppDataPath,"calsavik")))
             {
                 // Used when the stored folder holds no userSetting.xml; an empty result leaves the
                 // text box with its designer value.
-                bPath = Params.SearchBestSettingFilePath(Path.Combine(aPath, "calsavik"));
+                bestPath = Params.SearchBestSettingFilePath(Path.Combine(localAppDataPath, "calsavik"));
 
-                if (bPath != "")
+                if (bestPath != "")
                 {
-                    this.settingPathTextBox.Text = Params.SettingPath(bPath, "user.config", "value");
+                    this.settingPathTextBox.Text = Params.SettingPath(bestPath, "user.config", "value");
                 }
             }
             else

@@ -1715,7 +1715,7 @@ namespace B100XTest
                 Cells = xlSheet.Cells;
                 // Excel indexes Cells by row first, so y comes before x here.
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                string str = (string)tCell.Text.ToString();
+                string str = tCell.Text.ToString();
                 locked = (bool)tCell.Locked;
                 protect = xlSheet.ProtectContents;
                 // A locked cell on a protected sheet cannot be written, so it is treated as
@@ -1749,7 +1749,7 @@ namespace B100XTest
                 Microsoft.Office.Interop.Excel.Range Cells = null;
                 Cells = xlSheet.Cells;
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                string locktest = (string)tCell.Text.ToString();
+                string locktest = tCell.Text.ToString();
                 // Existing content is never overwritten; the two references are released before
                 // the early return too.
                 if (locktest != "")
@@ -2390,7 +2390,7 @@ namespace B100XTest
                 Microsoft.Office.Interop.Excel.Range Cells = null;
                 Cells = xlSheet.Cells;
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                tCellStr = (string)tCell.Text.ToString();
+                tCellStr = tCell.Text.ToString();
                 Encoding WEnc = Encoding.GetEncoding("Shift_JIS");
 
                 // Width is measured in Shift_JIS bytes, so a full-width character counts as 2. For

@@ -911,8 +911,7 @@ namespace B100XTest
             openFileDialog1.CheckPathExists = false;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                String str = openFileDialog1.FileName;
-                tB_FileName.Text = str;
+                tB_FileName.Text = openFileDialog1.FileName;
             }
         }
 
@@ -1264,7 +1263,7 @@ namespace B100XTest
             }
             else
             {
-                cB_Blank.Checked = true; ;
+                cB_Blank.Checked = true;
             }
 
             // Setting one radio button of a group unchecks its partner, so only the true side is
@@ -2425,8 +2424,7 @@ namespace B100XTest
             }
             catch
             {
-                tCellStr = null;
-                return tCellStr;
+                return null;
             }
         }
 
@@ -2460,8 +2458,6 @@ namespace B100XTest
         /// </summary>
         public bool GetExcelStringMesOrder(out string str1, out string str2, out string str3, out string str4, out string str5)
         {
-            bool ret = false;
-
             str1 = tB_Name1.Text + " " + tB_Cell1.Text + " " + tB_ch1.Text;
             str2 = tB_Name2.Text + " " + tB_Cell2.Text + " " + tB_ch2.Text;
             str3 = tB_Name3.Text + " " + tB_Cell3.Text + " " + tB_ch3.Text;
@@ -2469,8 +2465,7 @@ namespace B100XTest
             str5 = tB_Name5.Text + " " + tB_Cell5.Text + " " + tB_ch5.Text;
 
             Yorder_chg = false;
-            ret = true;
-            return (ret);
+            return true;
         }
 
         /// <summary>

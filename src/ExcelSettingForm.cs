@@ -2655,7 +2655,7 @@ namespace B100XTest
         /// raises it. The value skips 0 in both directions and stays within -65535..65535, so 1
         /// goes down to -1 and -1 goes up to 1.
         /// </summary>
-        private void pressureUpDown_Scroll(object sender, ScrollEventArgs e)
+        private void intervalUpDown_Scroll(object sender, ScrollEventArgs e)
         {
             int n;
 
@@ -3884,7 +3884,7 @@ namespace B100XTest
             this.intervalUpDown.Name = "intervalUpDown";
             this.intervalUpDown.Size = new System.Drawing.Size(15, 26);
             this.intervalUpDown.TabIndex = 78;
-            this.intervalUpDown.Scroll += new System.Windows.Forms.ScrollEventHandler(this.pressureUpDown_Scroll);
+            this.intervalUpDown.Scroll += new System.Windows.Forms.ScrollEventHandler(this.intervalUpDown_Scroll);
             // 
             // label7
             // 

@@ -2054,7 +2054,7 @@ namespace B100XTest
             backgroundWorker7.RunWorkerAsync();
         }
 
-        public void SetD0DataExcel(double DO, Point posi, byte D1D2, int ch)
+        public void SetDODataExcel(double DO, Point posi, byte D1D2, int ch)
         {
             // Written with two decimals, rounding halves away from zero. For example 7.125 becomes
             // "7.13" and -7.125 becomes "-7.13".
@@ -3107,7 +3107,7 @@ namespace B100XTest
         /// </summary>
         public void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[0], excel_do_posi[0], excel_D1D2[0], excel_ch[0]);
+            SetDODataExcel(excel_DO[0], excel_do_posi[0], excel_D1D2[0], excel_ch[0]);
             SetDateTimeExcel(excel_dt_posi[0], excel_D1D2[0]);
             SetChDataExcel(excel_ch[0], excel_ch_posi[0], excel_D1D2[0]);
             SetTempDataExcel(excel_Temp[0], excel_tmp_posi[0], excel_D1D2[0]);
@@ -3137,7 +3137,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker5_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[1], excel_do_posi[1], excel_D1D2[1], excel_ch[1]);
+            SetDODataExcel(excel_DO[1], excel_do_posi[1], excel_D1D2[1], excel_ch[1]);
             SetDateTimeExcel(excel_dt_posi[1], excel_D1D2[1]);
             SetChDataExcel(excel_ch[1], excel_ch_posi[1], excel_D1D2[1]);
             SetTempDataExcel(excel_Temp[1], excel_tmp_posi[1], excel_D1D2[1]);
@@ -3164,7 +3164,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker6_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[2], excel_do_posi[2], excel_D1D2[2], excel_ch[2]);
+            SetDODataExcel(excel_DO[2], excel_do_posi[2], excel_D1D2[2], excel_ch[2]);
             SetDateTimeExcel(excel_dt_posi[2], excel_D1D2[2]);
             SetChDataExcel(excel_ch[2], excel_ch_posi[2], excel_D1D2[2]);
             SetTempDataExcel(excel_Temp[2], excel_tmp_posi[2], excel_D1D2[2]);
@@ -3191,7 +3191,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker7_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[3], excel_do_posi[3], excel_D1D2[3], excel_ch[3]);
+            SetDODataExcel(excel_DO[3], excel_do_posi[3], excel_D1D2[3], excel_ch[3]);
             SetDateTimeExcel(excel_dt_posi[3], excel_D1D2[3]);
             SetChDataExcel(excel_ch[3], excel_ch_posi[3], excel_D1D2[3]);
             SetTempDataExcel(excel_Temp[3], excel_tmp_posi[3], excel_D1D2[3]);

@@ -1881,7 +1881,7 @@ namespace B100XTest
                     Zwrite_posi_Cln[Wselect_d1d2].Y = Zstart_posi_Cln[Wselect_d1d2].Y;
                     Zwrite_posi_Name[Wselect_d1d2].X = Zstart_posi_Name[Wselect_d1d2].X;
                     Zwrite_posi_Name[Wselect_d1d2].Y = Zstart_posi_Name[Wselect_d1d2].Y;
-                    bool Dcrt;
+                    bool cellClaimed;
                     int px = Zstart_posi_data[Wselect_d1d2].X;
                     int py = Zstart_posi_data[Wselect_d1d2].Y;
                     int nx = Zstart_posi_Name[Wselect_d1d2].X;
@@ -1892,14 +1892,14 @@ namespace B100XTest
 
                     for (int dy = str_i; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                     {
-                        Dcrt = false;
+                        cellClaimed = false;
                         // A cell already claimed by another channel still reads as empty until its
                         // value is written, so it is skipped explicitly.
                         for (int m = 0; m < 4; m++)
                         {
                             if ((Zwrite_posi_data[Wselect_d1d2].X == ch_posi_data[m].X) && (Zwrite_posi_data[Wselect_d1d2].Y == ch_posi_data[m].Y))
                             {
-                                Dcrt = true;
+                                cellClaimed = true;
                             }
                         }
 
@@ -1907,7 +1907,7 @@ namespace B100XTest
                         // step. This only holds because GetExcelCells stores cells |interval|
                         // apart at indices |interval| apart. With an interval of 2, index 0 is the
                         // start cell, index 2 is two cells further on, and so on.
-                        if ((DO_STR[dy] == "") && (!Dcrt))
+                        if ((DO_STR[dy] == "") && (!cellClaimed))
                         {
                             str_i = dy;
                             break;
@@ -2110,7 +2110,7 @@ namespace B100XTest
         /// </summary>
         public void SetMesOrder(Point posi, Point posi_n, int ch)
         {
-            bool Dcrt;
+            bool cellClaimed;
             String Wstr;
             int str_i = 0;
                                    
@@ -2174,7 +2174,7 @@ namespace B100XTest
                     {
                         for (dy = str_n; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                         {
-                            Dcrt = false;
+                            cellClaimed = false;
                             for (int m = 0; m < 4; m++)
                             {
                                 // Unlike GetExcelPosition, this compares the moving candidate
@@ -2182,11 +2182,11 @@ namespace B100XTest
                                 // they still read as empty.
                                 if ((px == ch_posi_data[m].X) && (py == ch_posi_data[m].Y))
                                 {
-                                    Dcrt = true;
+                                    cellClaimed = true;
                                 }
                             }
 
-                            if ((DO_STR[dy] == "") && (!Dcrt))
+                            if ((DO_STR[dy] == "") && (!cellClaimed))
                             {
                                 str_n = dy;
                                 break;
@@ -2315,7 +2315,7 @@ namespace B100XTest
                         int py = Zstart_posi_data[Wselect_d1d2].Y;
                         int nx = Zstart_posi_Name[Wselect_d1d2].X;
                         int ny = Zstart_posi_Name[Wselect_d1d2].Y;
-                        bool Dcrt;
+                        bool cellClaimed;
 
                         int str_i = 0;
                         GetExcelCells(px, py, nx, ny);
@@ -2324,16 +2324,16 @@ namespace B100XTest
                         {
                             for (int dy = str_i; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                             {
-                                Dcrt = false;
+                                cellClaimed = false;
                                 for (int kw = 0; kw < 4; kw++)
                                 {
                                     if ((px == ch_posi_data[kw].X) && (py == ch_posi_data[kw].Y))
                                     {
-                                        Dcrt = true;
+                                        cellClaimed = true;
                                     }
                                 }
 
-                                if ((DO_STR[dy] == "") && (!Dcrt))
+                                if ((DO_STR[dy] == "") && (!cellClaimed))
                                 {
                                     str_i = dy;
                                     break;

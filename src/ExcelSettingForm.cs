@@ -3288,30 +3288,30 @@ namespace B100XTest
 
                     // Value of a multi-cell range is a 1-based object[,]. Empty cells come back as
                     // null.
-                    Object[,] gg = tCell.Value as object[,];
+                    Object[,] dataValues = tCell.Value as object[,];
 
                     for (int i = 0; i < 1000; i++)
                     {
                         if (Ydir[Wselect_d1d2])
                         {
-                            if (gg[1, i + 1] == null)
+                            if (dataValues[1, i + 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[1, i + 1].ToString();
+                                DO_STR[i] = dataValues[1, i + 1].ToString();
                             }
                         }
                         else
                         {
-                            if (gg[i + 1, 1] == null)
+                            if (dataValues[i + 1, 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[i + 1, 1].ToString();
+                                DO_STR[i] = dataValues[i + 1, 1].ToString();
                             }
                         }
                     }
@@ -3354,7 +3354,7 @@ namespace B100XTest
                         tCell = (Microsoft.Office.Interop.Excel.Range)Cells[k, dx];
                         tCell = tCell.Resize[j, 1];
                     }
-                    Object[,] gg = tCell.Value as object[,];
+                    Object[,] dataValues = tCell.Value as object[,];
 
                     if (Ydir[Wselect_d1d2])
                     {
@@ -3366,13 +3366,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (gg[1, j - i] == null)
+                            if (dataValues[1, j - i] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[1, j - i].ToString();
+                                DO_STR[i] = dataValues[1, j - i].ToString();
                             }
                         }
                     }
@@ -3385,13 +3385,13 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (gg[j - i, 1] == null)
+                            if (dataValues[j - i, 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[j - i, 1].ToString();
+                                DO_STR[i] = dataValues[j - i, 1].ToString();
                             }
                         }
                     }
@@ -3413,30 +3413,30 @@ namespace B100XTest
                         tCell = tCell.Resize[1000, 1];
                     }
 
-                    Object[,] ss = tCell.Value as object[,];
+                    Object[,] nameValues = tCell.Value as object[,];
 
                     for (int i = 0; i < 1000; i++)
                     {
                         if (Ydir[Wselect_d1d2])
                         {
-                            if (ss[1, i + 1] == null)
+                            if (nameValues[1, i + 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = ss[1, i + 1].ToString();
+                                NAME_STR[i] = nameValues[1, i + 1].ToString();
                             }
                         }
                         else
                         {
-                            if (ss[i + 1, 1] == null)
+                            if (nameValues[i + 1, 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = ss[i + 1, 1].ToString();
+                                NAME_STR[i] = nameValues[i + 1, 1].ToString();
                             }
 
                         }
@@ -3476,7 +3476,7 @@ namespace B100XTest
                         tCell = tCell.Resize[j, 1];
                     }
 
-                    Object[,] tt = tCell.Value as object[,];
+                    Object[,] nameValues = tCell.Value as object[,];
 
                     if (Ydir[Wselect_d1d2])
                     {
@@ -3486,13 +3486,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (tt[1, j - i] == null)
+                            if (nameValues[1, j - i] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = tt[1, j - i].ToString();
+                                NAME_STR[i] = nameValues[1, j - i].ToString();
                             }
                         }
                     }
@@ -3505,14 +3505,14 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (tt[j - i, 1] == null)
+                            if (nameValues[j - i, 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
 
-                                NAME_STR[i] = tt[j - i, 1].ToString();
+                                NAME_STR[i] = nameValues[j - i, 1].ToString();
                             }
                         }
                     }

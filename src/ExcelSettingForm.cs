@@ -911,8 +911,7 @@ namespace B100XTest
             openFileDialog1.CheckPathExists = false;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                String str = openFileDialog1.FileName;
-                tB_FileName.Text = str;
+                tB_FileName.Text = openFileDialog1.FileName;
             }
         }
 
@@ -1264,7 +1263,7 @@ namespace B100XTest
             }
             else
             {
-                cB_Blank.Checked = true; ;
+                cB_Blank.Checked = true;
             }
 
             // Setting one radio button of a group unchecks its partner, so only the true side is
@@ -1715,7 +1714,7 @@ namespace B100XTest
                 Cells = xlSheet.Cells;
                 // Excel indexes Cells by row first, so y comes before x here.
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                string str = (string)tCell.Text.ToString();
+                string str = tCell.Text.ToString();
                 locked = (bool)tCell.Locked;
                 protect = xlSheet.ProtectContents;
                 // A locked cell on a protected sheet cannot be written, so it is treated as
@@ -1749,7 +1748,7 @@ namespace B100XTest
                 Microsoft.Office.Interop.Excel.Range Cells = null;
                 Cells = xlSheet.Cells;
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                string locktest = (string)tCell.Text.ToString();
+                string locktest = tCell.Text.ToString();
                 // Existing content is never overwritten; the two references are released before
                 // the early return too.
                 if (locktest != "")
@@ -1882,7 +1881,7 @@ namespace B100XTest
                     Zwrite_posi_Cln[Wselect_d1d2].Y = Zstart_posi_Cln[Wselect_d1d2].Y;
                     Zwrite_posi_Name[Wselect_d1d2].X = Zstart_posi_Name[Wselect_d1d2].X;
                     Zwrite_posi_Name[Wselect_d1d2].Y = Zstart_posi_Name[Wselect_d1d2].Y;
-                    bool Dcrt;
+                    bool cellClaimed;
                     int px = Zstart_posi_data[Wselect_d1d2].X;
                     int py = Zstart_posi_data[Wselect_d1d2].Y;
                     int nx = Zstart_posi_Name[Wselect_d1d2].X;
@@ -1893,14 +1892,14 @@ namespace B100XTest
 
                     for (int dy = str_i; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                     {
-                        Dcrt = false;
+                        cellClaimed = false;
                         // A cell already claimed by another channel still reads as empty until its
                         // value is written, so it is skipped explicitly.
                         for (int m = 0; m < 4; m++)
                         {
                             if ((Zwrite_posi_data[Wselect_d1d2].X == ch_posi_data[m].X) && (Zwrite_posi_data[Wselect_d1d2].Y == ch_posi_data[m].Y))
                             {
-                                Dcrt = true;
+                                cellClaimed = true;
                             }
                         }
 
@@ -1908,7 +1907,7 @@ namespace B100XTest
                         // step. This only holds because GetExcelCells stores cells |interval|
                         // apart at indices |interval| apart. With an interval of 2, index 0 is the
                         // start cell, index 2 is two cells further on, and so on.
-                        if ((DO_STR[dy] == "") && (!Dcrt))
+                        if ((DO_STR[dy] == "") && (!cellClaimed))
                         {
                             str_i = dy;
                             break;
@@ -2055,7 +2054,7 @@ namespace B100XTest
             backgroundWorker7.RunWorkerAsync();
         }
 
-        public void SetD0DataExcel(double DO, Point posi, byte D1D2, int ch)
+        public void SetDODataExcel(double DO, Point posi, byte D1D2, int ch)
         {
             // Written with two decimals, rounding halves away from zero. For example 7.125 becomes
             // "7.13" and -7.125 becomes "-7.13".
@@ -2111,7 +2110,7 @@ namespace B100XTest
         /// </summary>
         public void SetMesOrder(Point posi, Point posi_n, int ch)
         {
-            bool Dcrt;
+            bool cellClaimed;
             String Wstr;
             int str_i = 0;
                                    
@@ -2175,7 +2174,7 @@ namespace B100XTest
                     {
                         for (dy = str_n; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                         {
-                            Dcrt = false;
+                            cellClaimed = false;
                             for (int m = 0; m < 4; m++)
                             {
                                 // Unlike GetExcelPosition, this compares the moving candidate
@@ -2183,11 +2182,11 @@ namespace B100XTest
                                 // they still read as empty.
                                 if ((px == ch_posi_data[m].X) && (py == ch_posi_data[m].Y))
                                 {
-                                    Dcrt = true;
+                                    cellClaimed = true;
                                 }
                             }
 
-                            if ((DO_STR[dy] == "") && (!Dcrt))
+                            if ((DO_STR[dy] == "") && (!cellClaimed))
                             {
                                 str_n = dy;
                                 break;
@@ -2316,7 +2315,7 @@ namespace B100XTest
                         int py = Zstart_posi_data[Wselect_d1d2].Y;
                         int nx = Zstart_posi_Name[Wselect_d1d2].X;
                         int ny = Zstart_posi_Name[Wselect_d1d2].Y;
-                        bool Dcrt;
+                        bool cellClaimed;
 
                         int str_i = 0;
                         GetExcelCells(px, py, nx, ny);
@@ -2325,16 +2324,16 @@ namespace B100XTest
                         {
                             for (int dy = str_i; dy < 1000; dy = dy + Math.Abs(Winterval[Wselect_d1d2]))
                             {
-                                Dcrt = false;
+                                cellClaimed = false;
                                 for (int kw = 0; kw < 4; kw++)
                                 {
                                     if ((px == ch_posi_data[kw].X) && (py == ch_posi_data[kw].Y))
                                     {
-                                        Dcrt = true;
+                                        cellClaimed = true;
                                     }
                                 }
 
-                                if ((DO_STR[dy] == "") && (!Dcrt))
+                                if ((DO_STR[dy] == "") && (!cellClaimed))
                                 {
                                     str_i = dy;
                                     break;
@@ -2390,7 +2389,7 @@ namespace B100XTest
                 Microsoft.Office.Interop.Excel.Range Cells = null;
                 Cells = xlSheet.Cells;
                 tCell = (Microsoft.Office.Interop.Excel.Range)Cells[y, x];
-                tCellStr = (string)tCell.Text.ToString();
+                tCellStr = tCell.Text.ToString();
                 Encoding WEnc = Encoding.GetEncoding("Shift_JIS");
 
                 // Width is measured in Shift_JIS bytes, so a full-width character counts as 2. For
@@ -2425,8 +2424,7 @@ namespace B100XTest
             }
             catch
             {
-                tCellStr = null;
-                return tCellStr;
+                return null;
             }
         }
 
@@ -2460,8 +2458,6 @@ namespace B100XTest
         /// </summary>
         public bool GetExcelStringMesOrder(out string str1, out string str2, out string str3, out string str4, out string str5)
         {
-            bool ret = false;
-
             str1 = tB_Name1.Text + " " + tB_Cell1.Text + " " + tB_ch1.Text;
             str2 = tB_Name2.Text + " " + tB_Cell2.Text + " " + tB_ch2.Text;
             str3 = tB_Name3.Text + " " + tB_Cell3.Text + " " + tB_ch3.Text;
@@ -2469,8 +2465,7 @@ namespace B100XTest
             str5 = tB_Name5.Text + " " + tB_Cell5.Text + " " + tB_ch5.Text;
 
             Yorder_chg = false;
-            ret = true;
-            return (ret);
+            return true;
         }
 
         /// <summary>
@@ -2660,7 +2655,7 @@ namespace B100XTest
         /// raises it. The value skips 0 in both directions and stays within -65535..65535, so 1
         /// goes down to -1 and -1 goes up to 1.
         /// </summary>
-        private void pressureUpDown_Scroll(object sender, ScrollEventArgs e)
+        private void intervalUpDown_Scroll(object sender, ScrollEventArgs e)
         {
             int n;
 
@@ -3112,7 +3107,7 @@ namespace B100XTest
         /// </summary>
         public void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[0], excel_do_posi[0], excel_D1D2[0], excel_ch[0]);
+            SetDODataExcel(excel_DO[0], excel_do_posi[0], excel_D1D2[0], excel_ch[0]);
             SetDateTimeExcel(excel_dt_posi[0], excel_D1D2[0]);
             SetChDataExcel(excel_ch[0], excel_ch_posi[0], excel_D1D2[0]);
             SetTempDataExcel(excel_Temp[0], excel_tmp_posi[0], excel_D1D2[0]);
@@ -3142,7 +3137,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker5_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[1], excel_do_posi[1], excel_D1D2[1], excel_ch[1]);
+            SetDODataExcel(excel_DO[1], excel_do_posi[1], excel_D1D2[1], excel_ch[1]);
             SetDateTimeExcel(excel_dt_posi[1], excel_D1D2[1]);
             SetChDataExcel(excel_ch[1], excel_ch_posi[1], excel_D1D2[1]);
             SetTempDataExcel(excel_Temp[1], excel_tmp_posi[1], excel_D1D2[1]);
@@ -3169,7 +3164,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker6_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[2], excel_do_posi[2], excel_D1D2[2], excel_ch[2]);
+            SetDODataExcel(excel_DO[2], excel_do_posi[2], excel_D1D2[2], excel_ch[2]);
             SetDateTimeExcel(excel_dt_posi[2], excel_D1D2[2]);
             SetChDataExcel(excel_ch[2], excel_ch_posi[2], excel_D1D2[2]);
             SetTempDataExcel(excel_Temp[2], excel_tmp_posi[2], excel_D1D2[2]);
@@ -3196,7 +3191,7 @@ namespace B100XTest
         /// </summary>
         private void backgroundWorker7_DoWork(object sender, DoWorkEventArgs e)
         {
-            SetD0DataExcel(excel_DO[3], excel_do_posi[3], excel_D1D2[3], excel_ch[3]);
+            SetDODataExcel(excel_DO[3], excel_do_posi[3], excel_D1D2[3], excel_ch[3]);
             SetDateTimeExcel(excel_dt_posi[3], excel_D1D2[3]);
             SetChDataExcel(excel_ch[3], excel_ch_posi[3], excel_D1D2[3]);
             SetTempDataExcel(excel_Temp[3], excel_tmp_posi[3], excel_D1D2[3]);
@@ -3293,30 +3288,30 @@ namespace B100XTest
 
                     // Value of a multi-cell range is a 1-based object[,]. Empty cells come back as
                     // null.
-                    Object[,] gg = tCell.Value as object[,];
+                    Object[,] dataValues = tCell.Value as object[,];
 
                     for (int i = 0; i < 1000; i++)
                     {
                         if (Ydir[Wselect_d1d2])
                         {
-                            if (gg[1, i + 1] == null)
+                            if (dataValues[1, i + 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[1, i + 1].ToString();
+                                DO_STR[i] = dataValues[1, i + 1].ToString();
                             }
                         }
                         else
                         {
-                            if (gg[i + 1, 1] == null)
+                            if (dataValues[i + 1, 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[i + 1, 1].ToString();
+                                DO_STR[i] = dataValues[i + 1, 1].ToString();
                             }
                         }
                     }
@@ -3359,7 +3354,7 @@ namespace B100XTest
                         tCell = (Microsoft.Office.Interop.Excel.Range)Cells[k, dx];
                         tCell = tCell.Resize[j, 1];
                     }
-                    Object[,] gg = tCell.Value as object[,];
+                    Object[,] dataValues = tCell.Value as object[,];
 
                     if (Ydir[Wselect_d1d2])
                     {
@@ -3371,13 +3366,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (gg[1, j - i] == null)
+                            if (dataValues[1, j - i] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[1, j - i].ToString();
+                                DO_STR[i] = dataValues[1, j - i].ToString();
                             }
                         }
                     }
@@ -3390,13 +3385,13 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (gg[j - i, 1] == null)
+                            if (dataValues[j - i, 1] == null)
                             {
                                 DO_STR[i] = "";
                             }
                             else
                             {
-                                DO_STR[i] = gg[j - i, 1].ToString();
+                                DO_STR[i] = dataValues[j - i, 1].ToString();
                             }
                         }
                     }
@@ -3418,30 +3413,30 @@ namespace B100XTest
                         tCell = tCell.Resize[1000, 1];
                     }
 
-                    Object[,] ss = tCell.Value as object[,];
+                    Object[,] nameValues = tCell.Value as object[,];
 
                     for (int i = 0; i < 1000; i++)
                     {
                         if (Ydir[Wselect_d1d2])
                         {
-                            if (ss[1, i + 1] == null)
+                            if (nameValues[1, i + 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = ss[1, i + 1].ToString();
+                                NAME_STR[i] = nameValues[1, i + 1].ToString();
                             }
                         }
                         else
                         {
-                            if (ss[i + 1, 1] == null)
+                            if (nameValues[i + 1, 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = ss[i + 1, 1].ToString();
+                                NAME_STR[i] = nameValues[i + 1, 1].ToString();
                             }
 
                         }
@@ -3481,7 +3476,7 @@ namespace B100XTest
                         tCell = tCell.Resize[j, 1];
                     }
 
-                    Object[,] tt = tCell.Value as object[,];
+                    Object[,] nameValues = tCell.Value as object[,];
 
                     if (Ydir[Wselect_d1d2])
                     {
@@ -3491,13 +3486,13 @@ namespace B100XTest
                             {
                                 break;
                             }
-                            if (tt[1, j - i] == null)
+                            if (nameValues[1, j - i] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
-                                NAME_STR[i] = tt[1, j - i].ToString();
+                                NAME_STR[i] = nameValues[1, j - i].ToString();
                             }
                         }
                     }
@@ -3510,14 +3505,14 @@ namespace B100XTest
                                 break;
                             }
 
-                            if (tt[j - i, 1] == null)
+                            if (nameValues[j - i, 1] == null)
                             {
                                 NAME_STR[i] = "";
                             }
                             else
                             {
 
-                                NAME_STR[i] = tt[j - i, 1].ToString();
+                                NAME_STR[i] = nameValues[j - i, 1].ToString();
                             }
                         }
                     }
@@ -3889,7 +3884,7 @@ namespace B100XTest
             this.intervalUpDown.Name = "intervalUpDown";
             this.intervalUpDown.Size = new System.Drawing.Size(15, 26);
             this.intervalUpDown.TabIndex = 78;
-            this.intervalUpDown.Scroll += new System.Windows.Forms.ScrollEventHandler(this.pressureUpDown_Scroll);
+            this.intervalUpDown.Scroll += new System.Windows.Forms.ScrollEventHandler(this.intervalUpDown_Scroll);
             // 
             // label7
             // 

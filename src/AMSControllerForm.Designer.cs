@@ -314,7 +314,7 @@ namespace B100XTest
             this.maintPosButton.TabIndex = 8;
             this.maintPosButton.Text = "メンテ位置";
             this.maintPosButton.UseVisualStyleBackColor = true;
-            this.maintPosButton.Click += new System.EventHandler(this.button1_Click);
+            this.maintPosButton.Click += new System.EventHandler(this.maintPosButton_Click);
             // 
             // standbyPosButton
             // 
@@ -325,7 +325,7 @@ namespace B100XTest
             this.standbyPosButton.TabIndex = 9;
             this.standbyPosButton.Text = "待機位置";
             this.standbyPosButton.UseVisualStyleBackColor = true;
-            this.standbyPosButton.Click += new System.EventHandler(this.button2_Click);
+            this.standbyPosButton.Click += new System.EventHandler(this.standbyPosButton_Click);
             // 
             // panel1
             // 

@@ -1277,7 +1277,7 @@ namespace B100XTest
         /// <summary>
         /// This moves to the maintenance position: raise Z with ZU, then XD to STANDBYPOS.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void maintPosButton_Click(object sender, EventArgs e)
         {
             if ((status == AMSStatus.Ready) && (!exitReq) && (!paused))
             {
@@ -1291,7 +1291,7 @@ namespace B100XTest
         /// <summary>
         /// This moves to the cleaner/standby spot with XW, the same move used at the end of a run.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void standbyPosButton_Click(object sender, EventArgs e)
         {
             if ((status == AMSStatus.Ready) && (!exitReq) && (!paused))
             {

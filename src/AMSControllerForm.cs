@@ -18,7 +18,7 @@ namespace B100XTest
         /// <summary>
         /// This is the X target in mm for the maintenance move.
         /// </summary>
-        const int STANDBYPOS = 300;
+        const int MAINTPOS = 300;
 
         public enum AMSStatus {Running, Ready, Calibrating, MovingToStandbyPos, MovingToMaintPos, EMGStopped, Error, Quit};
         public AMSStatus status;
@@ -1051,9 +1051,9 @@ namespace B100XTest
                                     break;
                                 }
 
-                                // STANDBYPOS is sent as four digits: 300 becomes "XD,0300".
+                                // MAINTPOS is sent as four digits: 300 becomes "XD,0300".
                                 // targetPosNo 20 is the maintenance position used for blinking.
-                                sendCommand("XD," + STANDBYPOS.ToString("0000"));
+                                sendCommand("XD," + MAINTPOS.ToString("0000"));
                                 targetPosNo = 20;
                             }
                             else
@@ -1169,7 +1169,7 @@ namespace B100XTest
                         int.TryParse(recvBuff.Substring(3, 2), out rxXPos);
                         char ch = recvBuff[6];
                         int.TryParse(recvBuff.Substring(8, 4), out rxXPosmm);
-                        // A position of 298..302 mm, i.e. STANDBYPOS 300 ±2, is treated as station
+                        // A position of 298..302 mm, i.e. MAINTPOS 300 ±2, is treated as station
                         // 20, the maintenance position. For example, 0301 mm gives rxXPos 20
                         // whatever chars 3-4 said.
                         if ((298 <= rxXPosmm) && (rxXPosmm <= 302)) rxXPos = 20;
@@ -1275,7 +1275,7 @@ namespace B100XTest
         }
 
         /// <summary>
-        /// This moves to the maintenance position: raise Z with ZU, then XD to STANDBYPOS.
+        /// This moves to the maintenance position: raise Z with ZU, then XD to MAINTPOS.
         /// </summary>
         private void maintPosButton_Click(object sender, EventArgs e)
         {

@@ -169,7 +169,7 @@ namespace B100XTest
             if (PortName == "") return;
             // BTP-named ports are not driven by this serial loop.
             if (PortName.StartsWith("BTP")) return;
-            if (commThread == null) commThread = Task.Run(() => this.co());
+            if (commThread == null) commThread = Task.Run(() => this.runCommThread());
         }
 
         public virtual async void stop()
@@ -1129,7 +1129,7 @@ namespace B100XTest
             }
         }
 
-        async Task co()
+        async Task runCommThread()
         {
            await commThreadFunc();
         }

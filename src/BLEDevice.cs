@@ -74,8 +74,8 @@ namespace B100XTest
         public BluetoothLEDevice device;
         private Timer watchdogTimer;
         public BlockingCollection<BLEREQUEST> requestQue = new BlockingCollection<BLEREQUEST>();
-        public GattCharacteristic CHARACTERISTIC_UUID_RX = null;
-        public GattCharacteristic CHARACTERISTIC_UUID_TX = null;
+        public GattCharacteristic rxCharacteristic = null;
+        public GattCharacteristic txCharacteristic = null;
 
         public BLEDevice(int ch) : base(ch)
         {
@@ -217,7 +217,7 @@ namespace B100XTest
             foreach (var characteristic in characteristics)
             {
                 var bleDevice = characteristic as BLEDevice;
-                if (bleDevice.CHARACTERISTIC_UUID_RX == sender)
+                if (bleDevice.rxCharacteristic == sender)
                 {
                     await bleDevice.characteristicBleDeviceSub(eventArgs);
                     break;
@@ -677,8 +677,8 @@ namespace B100XTest
                             }
                             catch (Exception ex)
                             {
-                                CHARACTERISTIC_UUID_TX = null;
-                                CHARACTERISTIC_UUID_RX = null;
+                                txCharacteristic = null;
+                                rxCharacteristic = null;
                                 btpConnectingFlag = false;
                                 return;
                             }
@@ -691,26 +691,26 @@ namespace B100XTest
                                     // notifies; the search stops at the first service that has
                                     // both.
                                     if (characteristic.Uuid == new Guid("01B001B1-01B0-01B0-01B0-01B001B001B0"))
-                                        CHARACTERISTIC_UUID_TX = characteristic;
+                                        txCharacteristic = characteristic;
                                     if (characteristic.Uuid == new Guid("01B001B2-01B0-01B0-01B0-01B001B001B0"))
-                                        CHARACTERISTIC_UUID_RX = characteristic;
+                                        rxCharacteristic = characteristic;
                                 }
-                                if (CHARACTERISTIC_UUID_TX != null && CHARACTERISTIC_UUID_RX != null)
+                                if (txCharacteristic != null && rxCharacteristic != null)
                                 {
                                     try
                                     {
                                         // Notifications are enabled before the handler is
                                         // attached, and the watchdog starts only once both
                                         // succeed.
-                                        await CHARACTERISTIC_UUID_RX.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.Notify);
-                                        CHARACTERISTIC_UUID_RX.ValueChanged += characteristicBleDevice;
+                                        await rxCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.Notify);
+                                        rxCharacteristic.ValueChanged += characteristicBleDevice;
                                         btpConnectFlag = true;
                                         resetWatchdogTimer();
                                     }
                                     catch (Exception ex)
                                     {
-                                        CHARACTERISTIC_UUID_RX = null;
-                                        CHARACTERISTIC_UUID_TX = null;
+                                        rxCharacteristic = null;
+                                        txCharacteristic = null;
                                         btpConnectFlag = false;
                                         btpConnectingFlag = false;
                                         return;
@@ -724,8 +724,8 @@ namespace B100XTest
             }
             catch (Exception ex)
             {
-                CHARACTERISTIC_UUID_RX = null;
-                CHARACTERISTIC_UUID_TX = null;
+                rxCharacteristic = null;
+                txCharacteristic = null;
                 btpConnectFlag = false;
             }
             finally

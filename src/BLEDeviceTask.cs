@@ -51,7 +51,7 @@ namespace B100XTest
                     disconnect();
                     break;
                 case BLEREQUEST.REQUEST.Send:
-                    if (CHARACTERISTIC_UUID_TX != null) await CHARACTERISTIC_UUID_TX.WriteValueAsync(req.data.AsBuffer());
+                    if (txCharacteristic != null) await txCharacteristic.WriteValueAsync(req.data.AsBuffer());
                     break;
             }
         }
@@ -59,9 +59,9 @@ namespace B100XTest
         void disconnect()
         {
             stopWatchdogTimer();
-            if (CHARACTERISTIC_UUID_RX != null) CHARACTERISTIC_UUID_RX.ValueChanged -= characteristicBleDevice;
-            CHARACTERISTIC_UUID_RX = null;
-            CHARACTERISTIC_UUID_TX = null;
+            if (rxCharacteristic != null) rxCharacteristic.ValueChanged -= characteristicBleDevice;
+            rxCharacteristic = null;
+            txCharacteristic = null;
             device?.Dispose();
             device = null;
             btpConnectFlag = false;

@@ -213,10 +213,9 @@ namespace B100XTest
         {
             // One static handler serves all holders, routing each notification by its RX
             // characteristic.
-            var characteristics = Form1.Instance.holderComms.Where(x => x.getMethod() == "BLE");
-            foreach (var characteristic in characteristics)
+            foreach (var comm in Form1.Instance.holderComms.Where(x => x.getMethod() == "BLE"))
             {
-                var bleDevice = characteristic as BLEDevice;
+                var bleDevice = comm as BLEDevice;
                 if (bleDevice.rxCharacteristic == sender)
                 {
                     await bleDevice.characteristicBleDeviceSub(eventArgs);

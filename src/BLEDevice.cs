@@ -244,7 +244,7 @@ namespace B100XTest
                 txPktNo = rxPktNo;
                 // Any fresh packet counts as proof of life, whatever its command byte.
                 resetWatchdogTimer();
-                if (RxData[0] == 0x06)
+                if (RxData[0] == ACK_CODE)
                 {
                     // ACK
                     if (commSubState == HolderCommSubState.Receiving)
@@ -279,7 +279,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x56)
+                else if (RxData[0] == CMD_VR)
                 {
                     versionRepString = Encoding.ASCII.GetString(RxData, 1, 16);
                     Params.holderSettings[holder.holderNo].holderVersion = versionRepString;
@@ -292,7 +292,7 @@ namespace B100XTest
                         commSubState = HolderCommSubState.Init;
                     }
                 }
-                else if (RxData[0] == 0x52)
+                else if (RxData[0] == CMD_FR)
                 {
                     // Bytes 1 and 2 select the page: byte 1 adds 32 and byte 2 adds 16, so flags
                     // (1,1) give offset 48, the fourth page. The 16 data bytes start at byte 3.
@@ -371,7 +371,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x43)
+                else if (RxData[0] == CMD_ADJ)
                 {
                     // Byte 1 echoes the sub-command of the 0x43 calibration request; each reply
                     // sets its own response flag and returns to Ready only if that exact state was
@@ -438,7 +438,7 @@ namespace B100XTest
                             break;
                     }
                 }
-                else if (RxData[0] == 0x41)
+                else if (RxData[0] == CMD_AD)
                 {
                     // AD
                     float fAD0 = BitConverter.ToSingle(RxData, 1);
@@ -468,7 +468,7 @@ namespace B100XTest
                     }
                     recvedADValue?.Invoke(this, EventArgs.Empty);
                 }
-                else if (RxData[0] == 0x53)
+                else if (RxData[0] == CMD_SW)
                 {
                     if (RxData[1] == 0x01)
                     {
@@ -500,7 +500,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x44)
+                else if (RxData[0] == CMD_PD)
                 {
                     // disconnect
                     disconnectReq = true;
@@ -743,7 +743,7 @@ namespace B100XTest
         public void SendWatchdog()
         {
             byte[] txData = new byte[6];
-            txData[0] = 0x40;
+            txData[0] = CMD_NULL;
             // The keep-alive carries the sampling interval and timeout only while sampling, so it
             // matches the start command's values.
             txData[1] = (byte)(inSampling == true ? 10 : 0);
@@ -783,7 +783,7 @@ namespace B100XTest
         {
             const int PRM_BYT_NUM = (36);
             byte[] txData = new byte[3 + 16];
-            txData[0] = 0x57;
+            txData[0] = CMD_FW;
             // The page flags mirror those of the 0x52 reply: step 3 sets both bytes and maps to
             // offset 48.
             txData[1] = (byte)((step >= 2)?1:0);
@@ -804,7 +804,7 @@ namespace B100XTest
         void SendParamRead(int step)
         {
             byte[] txData = new byte[3];
-            txData[0] = 0x52;
+            txData[0] = CMD_FR;
             txData[1] = (byte)((step >= 2) ? 1 : 0);
             txData[2] = (byte)((step == 1 || step == 3) ? 1 : 0);
             SendCmnd(txData, 0, txData.Length);
@@ -815,7 +815,7 @@ namespace B100XTest
             // RxData is cleared so a stale packet is not taken as the version reply.
             RxData = null;
             byte[] txData = new byte[1];
-            txData[0] = 0x56;
+            txData[0] = CMD_VR;
             SendCmnd(txData, 0, txData.Length);
         }
 
@@ -846,7 +846,7 @@ namespace B100XTest
             await startMotor();
             ledStatus = 4;
             byte[] txData = new byte[6];
-            txData[0] = 0x41;   // reading AD start
+            txData[0] = CMD_AD;   // reading AD start
             txData[1] = 10;     // interval time
             txData[2] = 255;     // time out time
             txData[3] = (byte)ledStatus;
@@ -862,7 +862,7 @@ namespace B100XTest
             adjRangeSetReq = false;
             adjRangeSetResp = false;
             byte[] txData = new byte[3];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 1;      // AmpAdj
             txData[2] = (byte)newRange;      // Range
             SendCmnd(txData, 0, txData.Length);
@@ -873,7 +873,7 @@ namespace B100XTest
             adjADValueReq = false;
             adjADValueResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 2;      // ADVAlueGet
             SendCmnd(txData, 0, txData.Length);
         }
@@ -882,7 +882,7 @@ namespace B100XTest
             adjExecResp = false;
             adjExecReq = false;
             byte[] txData = new byte[3];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 3;      // Execute
             txData[2] = (byte)mode;      // Mode
             SendCmnd(txData, 0, txData.Length);
@@ -893,7 +893,7 @@ namespace B100XTest
             adjReadReq = false;
             adjReadResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 4;      // Read
             SendCmnd(txData, 0, txData.Length);
         }
@@ -903,7 +903,7 @@ namespace B100XTest
             adjWriteReq = false;
             adjWriteResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 5;      // Write
             SendCmnd(txData, 0, txData.Length);
         }

@@ -1057,7 +1057,7 @@ namespace B100XTest
                     await Task.Delay(WatchDogInterval);
                     break;
 
-                case 0x43:
+                case HolderComm.CMD_ADJ:
                     break;
 
                 case 0x54:

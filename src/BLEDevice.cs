@@ -748,10 +748,10 @@ namespace B100XTest
             // matches the start command's values.
             txData[1] = (byte)(inSampling == true ? 10 : 0);
             txData[2] = (byte)(inSampling == true ? 255 : 0);
-            txData[3] = (byte)ledStatus;
+            txData[3] = ledStatus;
             // Motor speed is sent as a 16-bit little-endian value; a negative RPM goes out as its
             // two's-complement bits.
-            txData[4] = (byte)(ushort)motorRPM;
+            txData[4] = (byte)motorRPM;
             txData[5] = (byte)(((ushort)motorRPM) >> 8);
             SendCmnd(txData, 0, txData.Length);
         }
@@ -849,8 +849,8 @@ namespace B100XTest
             txData[0] = CMD_AD;   // reading AD start
             txData[1] = 10;     // interval time
             txData[2] = 255;     // time out time
-            txData[3] = (byte)ledStatus;
-            txData[4] = (byte)(ushort)motorRPM;
+            txData[3] = ledStatus;
+            txData[4] = (byte)motorRPM;
             txData[5] = (byte)(((ushort)motorRPM) >> 8);
             SendCmnd(txData, 0, txData.Length);
         }

@@ -912,7 +912,7 @@ namespace B100XTest
             // The length byte counts only the payload: a complete frame is STX, length, payload,
             // ETX and checksum, so it is len + 4 bytes long. A length above 124 can never complete
             // inside the 128-byte buffer, so such a frame is dropped and the next STX is awaited.
-            int len = (int)rxPktBuff[1];
+            int len = rxPktBuff[1];
             if (len + 4 > rxPktBuff.Length) { rxPktLen = 0; return; }
             if (rxPktLen < len + 4) return;
 
@@ -983,10 +983,10 @@ namespace B100XTest
 
                         // Each channel has its own full-scale value in mV. For example, a raw
                         // 32768 on channel 3 gives 32768 × 16500 / 65535 ≈ 8250.
-                        adVolt[0] = (double)adValue[0] * 1225.0 / 65535.0;
-                        adVolt[1] = (double)adValue[1] * 1225.0 / 65535.0;
-                        adVolt[2] = (double)adValue[2] * 6600.0 / 65535.0;
-                        adVolt[3] = (double)adValue[3] * 16500.0 / 65535.0;
+                        adVolt[0] = adValue[0] * 1225.0 / 65535.0;
+                        adVolt[1] = adValue[1] * 1225.0 / 65535.0;
+                        adVolt[2] = adValue[2] * 6600.0 / 65535.0;
+                        adVolt[3] = adValue[3] * 16500.0 / 65535.0;
                         
                         rxADValue = true;
 

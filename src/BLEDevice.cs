@@ -441,12 +441,9 @@ namespace B100XTest
                 else if (RxData[0] == CMD_AD)
                 {
                     // AD
-                    float fAD0 = BitConverter.ToSingle(RxData, 1);
-                    float fAD1 = BitConverter.ToSingle(RxData, 5);
-                    float fAD2 = BitConverter.ToSingle(RxData, 9);
-                    adVolt[0] = fAD0;
-                    adVolt[1] = fAD1;
-                    adVolt[2] = fAD2;
+                    adVolt[0] = BitConverter.ToSingle(RxData, 1);
+                    adVolt[1] = BitConverter.ToSingle(RxData, 5);
+                    adVolt[2] = BitConverter.ToSingle(RxData, 9);
                     adVolt[3] = 0;
                     // The received values are voltages scaled back to 16-bit counts: channels 0
                     // and 1 use a 1225 full scale, channel 2 uses 6600, so 612.5 on channel 0
@@ -665,9 +662,7 @@ namespace B100XTest
 
                     if (result.Status == GattCommunicationStatus.Success)
                     {
-                        var services = result.Services;
-
-                        foreach (var service in services)
+                        foreach (var service in result.Services)
                         {
                             GattCharacteristicsResult characteristics;
                             try

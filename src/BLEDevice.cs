@@ -74,8 +74,8 @@ namespace B100XTest
         public BluetoothLEDevice device;
         private Timer watchdogTimer;
         public BlockingCollection<BLEREQUEST> requestQue = new BlockingCollection<BLEREQUEST>();
-        public GattCharacteristic CHARACTERISTIC_UUID_RX = null;
-        public GattCharacteristic CHARACTERISTIC_UUID_TX = null;
+        public GattCharacteristic rxCharacteristic = null;
+        public GattCharacteristic txCharacteristic = null;
 
         public BLEDevice(int ch) : base(ch)
         {
@@ -213,11 +213,10 @@ namespace B100XTest
         {
             // One static handler serves all holders, routing each notification by its RX
             // characteristic.
-            var characteristics = Form1.Instance.holderComms.Where(x => x.getMethod() == "BLE");
-            foreach (var characteristic in characteristics)
+            foreach (var comm in Form1.Instance.holderComms.Where(x => x.getMethod() == "BLE"))
             {
-                var bleDevice = characteristic as BLEDevice;
-                if (bleDevice.CHARACTERISTIC_UUID_RX == sender)
+                var bleDevice = comm as BLEDevice;
+                if (bleDevice.rxCharacteristic == sender)
                 {
                     await bleDevice.characteristicBleDeviceSub(eventArgs);
                     break;
@@ -245,7 +244,7 @@ namespace B100XTest
                 txPktNo = rxPktNo;
                 // Any fresh packet counts as proof of life, whatever its command byte.
                 resetWatchdogTimer();
-                if (RxData[0] == 0x06)
+                if (RxData[0] == ACK_CODE)
                 {
                     // ACK
                     if (commSubState == HolderCommSubState.Receiving)
@@ -280,7 +279,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x56)
+                else if (RxData[0] == CMD_VR)
                 {
                     versionRepString = Encoding.ASCII.GetString(RxData, 1, 16);
                     Params.holderSettings[holder.holderNo].holderVersion = versionRepString;
@@ -293,7 +292,7 @@ namespace B100XTest
                         commSubState = HolderCommSubState.Init;
                     }
                 }
-                else if (RxData[0] == 0x52)
+                else if (RxData[0] == CMD_FR)
                 {
                     // Bytes 1 and 2 select the page: byte 1 adds 32 and byte 2 adds 16, so flags
                     // (1,1) give offset 48, the fourth page. The 16 data bytes start at byte 3.
@@ -372,7 +371,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x43)
+                else if (RxData[0] == CMD_ADJ)
                 {
                     // Byte 1 echoes the sub-command of the 0x43 calibration request; each reply
                     // sets its own response flag and returns to Ready only if that exact state was
@@ -439,15 +438,12 @@ namespace B100XTest
                             break;
                     }
                 }
-                else if (RxData[0] == 0x41)
+                else if (RxData[0] == CMD_AD)
                 {
                     // AD
-                    float fAD0 = BitConverter.ToSingle(RxData, 1);
-                    float fAD1 = BitConverter.ToSingle(RxData, 5);
-                    float fAD2 = BitConverter.ToSingle(RxData, 9);
-                    adVolt[0] = fAD0;
-                    adVolt[1] = fAD1;
-                    adVolt[2] = fAD2;
+                    adVolt[0] = BitConverter.ToSingle(RxData, 1);
+                    adVolt[1] = BitConverter.ToSingle(RxData, 5);
+                    adVolt[2] = BitConverter.ToSingle(RxData, 9);
                     adVolt[3] = 0;
                     // The received values are voltages scaled back to 16-bit counts: channels 0
                     // and 1 use a 1225 full scale, channel 2 uses 6600, so 612.5 on channel 0
@@ -469,7 +465,7 @@ namespace B100XTest
                     }
                     recvedADValue?.Invoke(this, EventArgs.Empty);
                 }
-                else if (RxData[0] == 0x53)
+                else if (RxData[0] == CMD_SW)
                 {
                     if (RxData[1] == 0x01)
                     {
@@ -501,7 +497,7 @@ namespace B100XTest
                         }
                     }
                 }
-                else if (RxData[0] == 0x44)
+                else if (RxData[0] == CMD_PD)
                 {
                     // disconnect
                     disconnectReq = true;
@@ -666,9 +662,7 @@ namespace B100XTest
 
                     if (result.Status == GattCommunicationStatus.Success)
                     {
-                        var services = result.Services;
-
-                        foreach (var service in services)
+                        foreach (var service in result.Services)
                         {
                             GattCharacteristicsResult characteristics;
                             try
@@ -677,8 +671,8 @@ namespace B100XTest
                             }
                             catch (Exception ex)
                             {
-                                CHARACTERISTIC_UUID_TX = null;
-                                CHARACTERISTIC_UUID_RX = null;
+                                txCharacteristic = null;
+                                rxCharacteristic = null;
                                 btpConnectingFlag = false;
                                 return;
                             }
@@ -691,26 +685,26 @@ namespace B100XTest
                                     // notifies; the search stops at the first service that has
                                     // both.
                                     if (characteristic.Uuid == new Guid("01B001B1-01B0-01B0-01B0-01B001B001B0"))
-                                        CHARACTERISTIC_UUID_TX = characteristic;
+                                        txCharacteristic = characteristic;
                                     if (characteristic.Uuid == new Guid("01B001B2-01B0-01B0-01B0-01B001B001B0"))
-                                        CHARACTERISTIC_UUID_RX = characteristic;
+                                        rxCharacteristic = characteristic;
                                 }
-                                if (CHARACTERISTIC_UUID_TX != null && CHARACTERISTIC_UUID_RX != null)
+                                if (txCharacteristic != null && rxCharacteristic != null)
                                 {
                                     try
                                     {
                                         // Notifications are enabled before the handler is
                                         // attached, and the watchdog starts only once both
                                         // succeed.
-                                        await CHARACTERISTIC_UUID_RX.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.Notify);
-                                        CHARACTERISTIC_UUID_RX.ValueChanged += characteristicBleDevice;
+                                        await rxCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.Notify);
+                                        rxCharacteristic.ValueChanged += characteristicBleDevice;
                                         btpConnectFlag = true;
                                         resetWatchdogTimer();
                                     }
                                     catch (Exception ex)
                                     {
-                                        CHARACTERISTIC_UUID_RX = null;
-                                        CHARACTERISTIC_UUID_TX = null;
+                                        rxCharacteristic = null;
+                                        txCharacteristic = null;
                                         btpConnectFlag = false;
                                         btpConnectingFlag = false;
                                         return;
@@ -724,8 +718,8 @@ namespace B100XTest
             }
             catch (Exception ex)
             {
-                CHARACTERISTIC_UUID_RX = null;
-                CHARACTERISTIC_UUID_TX = null;
+                rxCharacteristic = null;
+                txCharacteristic = null;
                 btpConnectFlag = false;
             }
             finally
@@ -744,15 +738,15 @@ namespace B100XTest
         public void SendWatchdog()
         {
             byte[] txData = new byte[6];
-            txData[0] = 0x40;
+            txData[0] = CMD_NULL;
             // The keep-alive carries the sampling interval and timeout only while sampling, so it
             // matches the start command's values.
             txData[1] = (byte)(inSampling == true ? 10 : 0);
             txData[2] = (byte)(inSampling == true ? 255 : 0);
-            txData[3] = (byte)ledStatus;
+            txData[3] = ledStatus;
             // Motor speed is sent as a 16-bit little-endian value; a negative RPM goes out as its
             // two's-complement bits.
-            txData[4] = (byte)(ushort)motorRPM;
+            txData[4] = (byte)motorRPM;
             txData[5] = (byte)(((ushort)motorRPM) >> 8);
             SendCmnd(txData, 0, txData.Length);
         }
@@ -784,7 +778,7 @@ namespace B100XTest
         {
             const int PRM_BYT_NUM = (36);
             byte[] txData = new byte[3 + 16];
-            txData[0] = 0x57;
+            txData[0] = CMD_FW;
             // The page flags mirror those of the 0x52 reply: step 3 sets both bytes and maps to
             // offset 48.
             txData[1] = (byte)((step >= 2)?1:0);
@@ -805,7 +799,7 @@ namespace B100XTest
         void SendParamRead(int step)
         {
             byte[] txData = new byte[3];
-            txData[0] = 0x52;
+            txData[0] = CMD_FR;
             txData[1] = (byte)((step >= 2) ? 1 : 0);
             txData[2] = (byte)((step == 1 || step == 3) ? 1 : 0);
             SendCmnd(txData, 0, txData.Length);
@@ -816,7 +810,7 @@ namespace B100XTest
             // RxData is cleared so a stale packet is not taken as the version reply.
             RxData = null;
             byte[] txData = new byte[1];
-            txData[0] = 0x56;
+            txData[0] = CMD_VR;
             SendCmnd(txData, 0, txData.Length);
         }
 
@@ -847,11 +841,11 @@ namespace B100XTest
             await startMotor();
             ledStatus = 4;
             byte[] txData = new byte[6];
-            txData[0] = 0x41;   // reading AD start
+            txData[0] = CMD_AD;   // reading AD start
             txData[1] = 10;     // interval time
             txData[2] = 255;     // time out time
-            txData[3] = (byte)ledStatus;
-            txData[4] = (byte)(ushort)motorRPM;
+            txData[3] = ledStatus;
+            txData[4] = (byte)motorRPM;
             txData[5] = (byte)(((ushort)motorRPM) >> 8);
             SendCmnd(txData, 0, txData.Length);
         }
@@ -863,7 +857,7 @@ namespace B100XTest
             adjRangeSetReq = false;
             adjRangeSetResp = false;
             byte[] txData = new byte[3];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 1;      // AmpAdj
             txData[2] = (byte)newRange;      // Range
             SendCmnd(txData, 0, txData.Length);
@@ -874,7 +868,7 @@ namespace B100XTest
             adjADValueReq = false;
             adjADValueResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 2;      // ADVAlueGet
             SendCmnd(txData, 0, txData.Length);
         }
@@ -883,7 +877,7 @@ namespace B100XTest
             adjExecResp = false;
             adjExecReq = false;
             byte[] txData = new byte[3];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 3;      // Execute
             txData[2] = (byte)mode;      // Mode
             SendCmnd(txData, 0, txData.Length);
@@ -894,7 +888,7 @@ namespace B100XTest
             adjReadReq = false;
             adjReadResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 4;      // Read
             SendCmnd(txData, 0, txData.Length);
         }
@@ -904,7 +898,7 @@ namespace B100XTest
             adjWriteReq = false;
             adjWriteResp = false;
             byte[] txData = new byte[2];
-            txData[0] = 0x43;   // cmd
+            txData[0] = CMD_ADJ;   // cmd
             txData[1] = 5;      // Write
             SendCmnd(txData, 0, txData.Length);
         }

@@ -25,7 +25,7 @@ namespace B100XTest
             string stPath = Properties.Settings.Default.SettingFilePath;
             if (stPath == "")
                 stPath = Application.CommonAppDataPath + "\\..\\";
-            return Path.Combine(stPath, "proof.log");
+            return Path.Combine(stPath, Params.proofLogFileName);
         }
         /// <summary>
         /// エラーログファイルのフルパス取得
@@ -36,7 +36,7 @@ namespace B100XTest
             string stPath = Properties.Settings.Default.SettingFilePath;
             if (stPath == "")
                 stPath = Application.CommonAppDataPath + "\\..\\";
-            return Path.Combine(stPath, "err.log");
+            return Path.Combine(stPath, Params.errorLogFileName);
         }
 
         /// <summary>

@@ -257,8 +257,8 @@ namespace B100XTest
             String bestPath = "";
             // Any real file time is later than DateTime(0), so the first user.config found is
             // always taken as the starting best.
-            DateTime lastWriteTime = new DateTime(0);
             DateTime bestWriteTime = new DateTime(0);
+            DateTime writeTime = new DateTime(0);
             string targetFileName = "user.config";
 
             for (Int32 i = 0; i < dirPaths.Length; i++)
@@ -266,10 +266,10 @@ namespace B100XTest
                 filePath = Path.Combine(dirPaths[i], targetFileName);
                 if (File.Exists(filePath))
                 {
-                    bestWriteTime = File.GetLastWriteTime(filePath);
-                    if (lastWriteTime < bestWriteTime)
+                    writeTime = File.GetLastWriteTime(filePath);
+                    if (bestWriteTime < writeTime)
                     {
-                        lastWriteTime = bestWriteTime;
+                        bestWriteTime = writeTime;
                         bestPath = filePath;
                     }
                 }

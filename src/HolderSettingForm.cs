@@ -208,7 +208,6 @@ namespace B100XTest
 
 		private void HolderSettingForm_Load(object sender, EventArgs e)
 		{
-			B100XSettings.HolderSettingsDataTable hTbl = Params.settingsDataSet.HolderSettings;
 			holderNameComboBox.Items.Clear();
       holderNameComboBox.Items.Add("ch.1");
       holderNameComboBox.Items.Add("ch.2");
@@ -304,7 +303,6 @@ namespace B100XTest
 		{
 			titleSave = this.Text;
 			this.Text = titleSave + " --- ﾌﾟﾛｰﾌﾞから読出中";
-			Cursor cursor = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			mainForm.holderComms[activeCH].readHolderParam();
 			paramRWTimeout = 0;

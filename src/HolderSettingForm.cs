@@ -27,7 +27,7 @@ namespace B100XTest
 		/// edits for the channel being left are saved under its holder name; this is skipped on the
 		/// first selection, when activeCHName is still empty.
 		/// </summary>
-		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		private void holderNameComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (this.activeCHName == holderNameComboBox.Text) return;
 			if (activeCHName != "")
@@ -225,12 +225,12 @@ namespace B100XTest
 			}
 		}
 
-		private void button4_Click(object sender, EventArgs e)
+		private void initButton_Click(object sender, EventArgs e)
 		{
 			this.setInitialValues();
 		}
 
-		private void button2_Click(object sender, EventArgs e)
+		private void OKButton_Click(object sender, EventArgs e)
 		{
 			// A field that does not parse keeps the dialog open.
 			if (this.activeHolderName != "")
@@ -851,7 +851,7 @@ namespace B100XTest
       this.holderNameComboBox.Name = "holderNameComboBox";
       this.holderNameComboBox.Size = new System.Drawing.Size(75, 20);
       this.holderNameComboBox.TabIndex = 0;
-      this.holderNameComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+      this.holderNameComboBox.SelectedIndexChanged += new System.EventHandler(this.holderNameComboBox_SelectedIndexChanged);
       // 
       // label1
       // 
@@ -890,7 +890,7 @@ namespace B100XTest
       this.OKButton.TabIndex = 13;
       this.OKButton.TabStop = false;
       this.OKButton.UseVisualStyleBackColor = true;
-      this.OKButton.Click += new System.EventHandler(this.button2_Click);
+      this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
       this.OKButton.Paint += new System.Windows.Forms.PaintEventHandler(this.OKButton_Paint);
       this.OKButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OKButton_MouseDown);
       this.OKButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OKButton_MouseUp);
@@ -930,7 +930,7 @@ namespace B100XTest
       this.initButton.TabIndex = 15;
       this.initButton.TabStop = false;
       this.initButton.UseVisualStyleBackColor = true;
-      this.initButton.Click += new System.EventHandler(this.button4_Click);
+      this.initButton.Click += new System.EventHandler(this.initButton_Click);
       this.initButton.Paint += new System.Windows.Forms.PaintEventHandler(this.initButton_Paint);
       this.initButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OKButton_MouseDown);
       this.initButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OKButton_MouseUp);

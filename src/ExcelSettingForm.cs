@@ -244,7 +244,7 @@ namespace B100XTest
 
 
 
-            // Setting SelectedIndex fires comboBox1_SelectedIndexChanged. With -1 here it only
+            // Setting SelectedIndex fires cB_D1D2_SelectedIndexChanged. With -1 here it only
             // displays layout 0 and does not save the form fields into arrays that are not yet
             // loaded.
             Wselect_d1d2 = -1;
@@ -759,7 +759,7 @@ namespace B100XTest
             if (!userSettingsRow.IsExcelSheetNameNull())
             {
                 Wstr_sheet_name = userSettingsRow.ExcelSheetName;
-                // An empty sheet name falls back to "Sheet1", the same default button5_Click uses.
+                // An empty sheet name falls back to "Sheet1", the same default bt_ExcelStart_Click uses.
                 if( Wstr_sheet_name == "" )
                 {
                     Wstr_sheet_name = "Sheet1";
@@ -887,7 +887,7 @@ namespace B100XTest
  
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void bt_FileName_Click(object sender, EventArgs e)
         {
             // A bare ".xls" name seeds the dialog. It is also used as the fallback path when the
             // stored name has no usable directory.
@@ -905,7 +905,7 @@ namespace B100XTest
                 openFileDialog1.InitialDirectory = Path.GetDirectoryName(Wstr_file_name);
             }
             openFileDialog1.RestoreDirectory = true;
-            // Existence checks are off so a not-yet-existing name can be typed. button5_Click
+            // Existence checks are off so a not-yet-existing name can be typed. bt_ExcelStart_Click
             // later refuses files that do not exist.
             openFileDialog1.CheckFileExists = false;
             openFileDialog1.CheckPathExists = false;
@@ -1080,7 +1080,7 @@ namespace B100XTest
         /// Before switching layouts, the fields of the layout being left are saved into its arrays,
         /// so edits survive the switch.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cB_D1D2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cB_D1D2.SelectedIndex == 0)
             {
@@ -1392,7 +1392,7 @@ namespace B100XTest
         /// cells, opens or reuses the workbook, checks the start cell, then starts recording and
         /// backups.
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void bt_ExcelStart_Click(object sender, EventArgs e)
         {
             // Edits are saved even if one of the checks below then refuses to start.
             if (Wselect_d1d2 >= 0)
@@ -2548,7 +2548,7 @@ namespace B100XTest
         /// Stop button. It asks for confirmation unless measuring mode is on, then stops backups,
         /// saves once, restores cell colours, clears the order and unlocks the settings.
         /// </summary>
-        private void button3_Click_1(object sender, EventArgs e)
+        private void bt_ExcelStop_Click(object sender, EventArgs e)
         {
             int i;
 
@@ -2627,7 +2627,7 @@ namespace B100XTest
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rB_DirY_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -3724,7 +3724,7 @@ namespace B100XTest
             this.cB_D1D2.Name = "cB_D1D2";
             this.cB_D1D2.Size = new System.Drawing.Size(64, 20);
             this.cB_D1D2.TabIndex = 0;
-            this.cB_D1D2.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cB_D1D2.SelectedIndexChanged += new System.EventHandler(this.cB_D1D2_SelectedIndexChanged);
             // 
             // label46
             // 
@@ -3780,7 +3780,7 @@ namespace B100XTest
             this.rB_DirY.TabStop = true;
             this.rB_DirY.Text = "↓縦";
             this.rB_DirY.UseVisualStyleBackColor = true;
-            this.rB_DirY.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.rB_DirY.CheckedChanged += new System.EventHandler(this.rB_DirY_CheckedChanged);
             // 
             // bt_FileName
             // 
@@ -3791,7 +3791,7 @@ namespace B100XTest
             this.bt_FileName.TabIndex = 101;
             this.bt_FileName.Text = "参照";
             this.bt_FileName.UseVisualStyleBackColor = true;
-            this.bt_FileName.Click += new System.EventHandler(this.button4_Click);
+            this.bt_FileName.Click += new System.EventHandler(this.bt_FileName_Click);
             // 
             // openFileDialog1
             // 
@@ -4049,7 +4049,7 @@ namespace B100XTest
             this.bt_ExcelStop.TabIndex = 201;
             this.bt_ExcelStop.Text = "Excel停止";
             this.bt_ExcelStop.UseVisualStyleBackColor = true;
-            this.bt_ExcelStop.Click += new System.EventHandler(this.button3_Click_1);
+            this.bt_ExcelStop.Click += new System.EventHandler(this.bt_ExcelStop_Click);
             // 
             // bt_ExcelStart
             // 
@@ -4060,7 +4060,7 @@ namespace B100XTest
             this.bt_ExcelStart.TabIndex = 200;
             this.bt_ExcelStart.Text = "Excel起動";
             this.bt_ExcelStart.UseVisualStyleBackColor = true;
-            this.bt_ExcelStart.Click += new System.EventHandler(this.button5_Click);
+            this.bt_ExcelStart.Click += new System.EventHandler(this.bt_ExcelStart_Click);
             // 
             // groupBox11
             // 
